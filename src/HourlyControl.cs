@@ -1,0 +1,44 @@
+using System;
+using System.Windows.Forms; 
+namespace TalvaVik
+{
+    public partial class HourlyControl : UserControl
+    {
+        #region <Constructor>
+        public HourlyControl()
+        {
+            InitializeComponent();            
+        }
+        #endregion
+        
+        #region properties
+        public int SelectedTimeSpan
+        {
+            get
+            {
+                // Returns 0 when nothing is selected.
+                if (cb_hrs.SelectedIndex == -1)
+                {
+                    return 0;
+                }
+                else
+                {
+                    string str = cb_hrs.Items[cb_hrs.SelectedIndex].ToString();
+                    // Items one to nine carry a trailing space, which Convert.ToInt32 accepts.
+                    int num = Convert.ToInt32(str);
+                    return num;
+                }
+            }
+            set
+            {
+                int num = value;
+                // PadRight(2) matches the padded items. Values outside 1..23 give -1, which clears
+                // the selection.
+                int i=cb_hrs.Items.IndexOf(num.ToString().PadRight(2));
+                cb_hrs.SelectedIndex = i;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,40 @@
+namespace TalvaVik
+{
+    using System;
+    using System.Windows.Forms;
+
+    public partial class InstantUpdate : UserControl
+    {
+        public InstantUpdate() 
+        {
+            this.InitializeComponent();
+            this.textBox1.Text = "5";
+            
+        }
+        public int SelectedTimeSpan
+        {
+            get
+            {
+                String timespanGet = textBox1.Text;
+                // Throws if the text is empty or exceeds int range.
+                int datatime = Convert.ToInt32(timespanGet);
+                return datatime;
+            }
+            set
+            {
+                int inputtime = value;
+                textBox1.Text = inputtime.ToString();
+            }
+        }
+        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Lets through only '0'–'9' (codes 48–57) and backspace (8); any other key is
+            // swallowed via Handled.
+            if ((Convert.ToInt16(e.KeyChar) <= 47) || (Convert.ToInt16(e.KeyChar) >= 58))
+            {
+                if (Convert.ToInt16(e.KeyChar) != 8)
+                    e.Handled = true;
+            }
+        }
+    }
+}
