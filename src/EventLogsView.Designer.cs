@@ -525,6 +525,7 @@ namespace TalvaVik
             this.button3.TabIndex = 1;
             this.button3.Text = "Down";
             this.button3.UseVisualStyleBackColor = true;
+            this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
             // button2
             // 
@@ -534,6 +535,7 @@ namespace TalvaVik
             this.button2.TabIndex = 0;
             this.button2.Text = "Up";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // grp_Events
             // 

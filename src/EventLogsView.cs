@@ -109,6 +109,36 @@ namespace TalvaVik
             }
         }
 
+        private void button2_Click(object sender, EventArgs e)
+        {
+            moveSelection(-1);
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            moveSelection(1);
+        }
+
+        /// <summary>
+        /// Moves the selection one row up (-1) or down (1), staying within the grid, and shows
+        /// that row's details as a row click does.
+        /// </summary>
+        private void moveSelection(int step)
+        {
+            if (dataGridView1.SelectedRows.Count == 0)
+            {
+                return;
+            }
+            int rowindex = dataGridView1.SelectedRows[0].Index + step;
+            if (rowindex < 0 || rowindex >= dataGridView1.Rows.Count)
+            {
+                return;
+            }
+            dataGridView1.ClearSelection();
+            dataGridView1.Rows[rowindex].Selected = true;
+            populateScreenControlsFromTable(rowindex);
+        }
+
         private void btn_Details_Click(object sender, EventArgs e)
         {
             // With nothing selected, the text box keeps its current contents.

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Xml.Serialization;
 using System.Net;
+using System.Configuration;
 
 namespace TalvaVik{
   public class GeneralUtil{
@@ -42,6 +43,14 @@ namespace TalvaVik{
       return gu;
     }
     
+    /// <summary>
+    /// The storage endpoint named by key (BlobEndpoint or TableEndpoint) in the appSettings, {0}
+    /// standing for the account name.
+    /// </summary>
+    public String getEndpoint(String key, String accountName){
+      return String.Format(ConfigurationManager.AppSettings[key], accountName);
+    }
+
     public Hashtable getIISLogHash(){
      return iisLogHash;
     }

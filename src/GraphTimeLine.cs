@@ -69,6 +69,14 @@ namespace TalvaVik
             get { return customTimeDiff1.EndTime; }
             set { customTimeDiff1.EndTime = value; }
         }
+        /// <summary>
+        /// The Custom period is valid only when its start comes before its end.
+        /// </summary>
+        public new bool Validate()
+        {
+            return StartTime < EndTime && base.Validate();
+        }
+
         public int GraphTimeSpan
         {
             get

@@ -390,8 +390,9 @@ namespace TalvaVik
                         return;
                     //Close the Application
                     case 0xF060:    // SC_CLOSE
-                        // This path closes without touching cancel, so isCancelled() keeps its
-                        // previous value (false if nothing set it).
+                        // A dialog closed by the window manager is cancelled, as with its close
+                        // image.
+                        cancel = true;
                         this.Close();
                         return;
                 }

@@ -124,14 +124,14 @@ namespace TalvaVik
 			string text2 = ht["AccountKey"].ToString();
 			ht["DeploymentID"].ToString();
 			bool flag = true;
-			string value = "wad-control-container";
+			string value = ht.ContainsKey("Container") ? ht["Container"].ToString() : "wad-control-container";
 			string value2 = "GET";
 			string value3 = flag ? "https://" : "http://";
 			string text3 = "";
 			string text4 = "";
 			string text5 = "";
 			string result = "";
-			text3 = value3 + text + ".blob.core.windows.net";
+			text3 = GeneralUtil.getInstance().getEndpoint("BlobEndpoint", text);
 			text3 = text3 + "/" + value;
 			text4 = "?restype=container&comp=list";
 			Uri requestUri = new Uri(text3 + text4);
@@ -314,10 +314,10 @@ namespace TalvaVik
 			hashtable.Add("DeploymentID", asa.DeploymentID);
 			hashtable.Add("UseHttps", asa.UseHttps);
 			string text = listBlobs(hashtable);
-			// A failed listing returns here quietly: neither the connection-success nor the
-			// connection-failed event is raised.
+			// A failed listing raises the connection-failed event and ends the work here.
 			if (text == null)
 			{
+				connFailed();
 				return;
 			}
 			connSuccess(asa);
@@ -338,6 +338,27 @@ namespace TalvaVik
 					processDeploymentBlob(hashtable, text2);
 				}
 
+			}
+			// Diagnostics copies the IIS logs into wad-iis-logfiles, each under the deployment ID,
+			// as "<deployment id>/<role name>/<role instance>/W3SVC<n>/<file name>.log".
+			Hashtable iisTable = (Hashtable)hashtable.Clone();
+			iisTable["Container"] = "wad-iis-logfiles";
+			string iisListing = listBlobs(iisTable);
+			if (iisListing != null)
+			{
+				XmlDocument iisDocument = new XmlDocument();
+				iisDocument.LoadXml(iisListing);
+				foreach (XmlNode nameNode in iisDocument.GetElementsByTagName("Name"))
+				{
+					if (nameNode.InnerText.StartsWith(asa.DeploymentID))
+					{
+						IISLogFile iisLogFile = new IISLogFile();
+						iisLogFile.LogFilePath = nameNode.InnerText;
+						iisLogFile.LogFileName = nameNode.InnerText.Substring(nameNode.InnerText.LastIndexOf('/') + 1);
+						iisLogFile.LogFile = readBlob(iisTable, nameNode.InnerText);
+						addIISLogFileEvent(iisLogFile);
+					}
+				}
 			}
 			Hashtable hashtable2 = new Hashtable();
 			DateTime now = DateTime.Now;
@@ -419,10 +440,11 @@ namespace TalvaVik
 			hashtable.Add("RoleInstance", azureRole2.RoleInstance);
 			hashtable.Add("StartDate", startDate);
 			// Each counter gets its own thread with its own table, covering the past day. Results
-			// arrive through updatePerformanceCounter on that thread, not on the UI thread.
+			// arrive through updatePerformanceCounter on that thread, not on the UI thread, after
+			// the counter itself has been added.
+			addPerformanceCounter(azurePerformanceCounter);
 			Thread thread = new Thread(new ParameterizedThreadStart(getDataForPerformanceCounterWithContinuationList));
 			thread.Start(hashtable);
-			addPerformanceCounter(azurePerformanceCounter);
 		}
   }
 
@@ -432,14 +454,14 @@ namespace TalvaVik
 			string text2 = ht["AccountKey"].ToString();
 			ht["DeploymentID"].ToString();
 			bool flag = true;
-			string value = "wad-control-container";
+			string value = ht.ContainsKey("Container") ? ht["Container"].ToString() : "wad-control-container";
 			string value2 = "GET";
 			string value3 = flag ? "https://" : "http://";
 			string text3 = "";
 			string text4 = "";
 			string text5 = "";
 			string result = "";
-			text3 = value3 + text + ".blob.core.windows.net";
+			text3 = GeneralUtil.getInstance().getEndpoint("BlobEndpoint", text);
 			text3 = text3 + "/" + value;
 			text4 = "/" + deploymentBlob;
 			Uri requestUri = new Uri(text3 + text4);
@@ -588,7 +610,7 @@ namespace TalvaVik
 					// latest timestamp read, so each pass asks only for events after the newest
 					// one already loaded. The "s" format gives a sortable timestamp such as
 					// 2010-05-14T09:30:00.
-					text = "https://" + asa.AccountName + ".table.core.windows.net/WADWindowsEventLogsTable()?$filter=DeploymentId%20eq%20'" + asa.DeploymentID + "' and Timestamp%20gt%20datetime'" + startDate.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + endDate.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'";
+					text = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADWindowsEventLogsTable()?$filter=DeploymentId%20eq%20'" + asa.DeploymentID + "' and Timestamp%20gt%20datetime'" + startDate.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + endDate.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'";
 					HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text);
 					if (GeneralUtil.getInstance().isProxyEnabled())
 					{
@@ -690,22 +712,17 @@ namespace TalvaVik
 								}
 								dataTable.Rows.Add(array);
 								num2++;
-								// The break leaves only this page's row loop. The count is then
-								// raised again by the page size, so each row is counted twice and
-								// the cap is hit about twice as early. The do-while keeps running
-								// while continuation headers are present.
+								// The break leaves this page's row loop, and the do-while below
+								// stops too once the cap is reached.
 								if (num2 >= num)
 								{
 									break;
 								}
 							}
-							// After a page of 300 rows, num2 grows by 600: 300 one by one above,
-							// plus 300 here.
-							num2 += elementsByTagName.Count;
 						}
 					}
 				}
-				while (flag2);
+				while (flag2 && num2 < num);
 			}
 			catch (WebException ex2)
 			{
@@ -741,9 +758,8 @@ namespace TalvaVik
 					dateTime2 = (DateTime)hashtable["EndDate"];
 					text3 = string.Concat(new string[]
 					{
-						"https://",
-						asa.AccountName,
-						".table.core.windows.net/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'",
+						GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName),
+						"/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'",
 						text2,
 						"' and Timestamp%20gt%20datetime'",
 						dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
@@ -756,9 +772,8 @@ namespace TalvaVik
 				{
 					text3 = string.Concat(new string[]
 					{
-						"https://",
-						asa.AccountName,
-						".table.core.windows.net/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'",
+						GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName),
+						"/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'",
 						text2,
 						"') and (Timestamp%20gt%20datetime'",
 						dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
@@ -859,11 +874,11 @@ namespace TalvaVik
 						// seen, so the next request asks only for rows strictly later than that.
 						// Rows sharing that exact timestamp and not returned on the page are
 						// skipped.
-						requestUriString = "https://" + asa.AccountName + ".table.core.windows.net/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'" + text3 + "' and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and Timestamp%20gt%20datetime'" + dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + dateTime2.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
+						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'" + text3 + "' and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and Timestamp%20gt%20datetime'" + dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + dateTime2.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
 					}
 					else
 					{
-						requestUriString = "https://" + asa.AccountName + ".table.core.windows.net/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'" + text3 + "') and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and (Timestamp%20gt%20datetime'" + dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "')" + param;
+						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'" + text3 + "') and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and (Timestamp%20gt%20datetime'" + dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "')" + param;
 					}
 					HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUriString);
 					if (GeneralUtil.getInstance().isProxyEnabled())
@@ -967,7 +982,7 @@ namespace TalvaVik
 				string str = "";
 				// Asks for up to ten rows and hands them only to parseXMLContents. Every error is
 				// swallowed.
-				str = "https://" + asa.AccountName + ".table.core.windows.net/WADPerformanceCountersTable()?$top=10&orderby=TimeStamp%20desc";
+				str = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$top=10&orderby=TimeStamp%20desc";
 				HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(str);
 				if (GeneralUtil.getInstance().isProxyEnabled())
 				{
