@@ -10,8 +10,9 @@
  *   blobs/<container>/<blob name>   one file a blob
  *   tables/<Table>.csv              one entity a row; the header names the properties in the
  *                                   order they are returned ("Name:Edm.Type" gives a type).
- * A cell "now-90m" stands for that many minutes before the stand-in started (an ISO time), and
- * "ticks(now-90m)" for the same moment as a WAD partition key ("0" and the ticks).
+ * A cell "now-90m" (or "now-30s") stands for that many minutes (seconds) before the stand-in
+ * started, as an ISO time, and "ticks(now-90m)" for the same moment as a WAD partition key ("0"
+ * and the ticks).
  */
 using System;
 using System.Collections.Generic;
@@ -133,10 +134,10 @@ namespace AzureStorageStub
 
         string resolveTime(string cell)
         {
-            Match m = Regex.Match(cell, @"^(ticks\()?now([+-]\d+)m\)?$");
+            Match m = Regex.Match(cell, @"^(ticks\()?now([+-]\d+)([ms])\)?$");
             if (!m.Success)
                 return cell;
-            DateTime t = started.AddMinutes(int.Parse(m.Groups[2].Value));
+            DateTime t = started.AddSeconds(int.Parse(m.Groups[2].Value) * (m.Groups[3].Value == "m" ? 60 : 1));
             return m.Groups[1].Success ? "0" + t.Ticks : t.ToString("yyyy-MM-ddTHH:mm:ss.fffffff'Z'");
         }
 
