@@ -36,6 +36,19 @@ namespace TalvaVik.Tests
             }
         }
 
+        [Fact]
+        public void DialogClosedByTheWindowManagerIsCancelled()
+        {
+            using (TestForm tf = new TestForm())
+            {
+                tf.Show();
+                Message close = Message.Create(tf.Handle, 0x112, (IntPtr)0xF060, IntPtr.Zero);
+                object[] args = { close };
+                StandIn.Call(tf, "WndProc", args);
+                Assert.True(tf.isCancelled());
+            }
+        }
+
         static ArrayList apply(Form2 f2, AzurePerformanceCounter apc, string timeLine, int value, DateTime start, DateTime end)
         {
             f2.applyGraphSettings(apc, timeLine, value, start, end);
