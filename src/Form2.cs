@@ -22,7 +22,6 @@ namespace TalvaVik
         private TreeNode eventLogsNode;
         private TreeNode iisLogsNode;
         private LiveFeedThread liveFeed;
-        private AzurePerformanceCounter liveFeedCounter;
         private DataTable eventLogTable;
 
         public Form2()
@@ -178,7 +177,7 @@ namespace TalvaVik
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
             object tag = e.Node.Tag;
-            if (tag is AzurePerformanceCounter && tag != liveFeedCounter)
+            if (tag is AzurePerformanceCounter && liveFeed != null && tag != liveFeed.Counter)
             {
                 stopLiveFeed();
             }
@@ -251,7 +250,6 @@ namespace TalvaVik
                 liveFeed.RefreshInterval = value;
                 liveFeed.Worker = worker;
                 liveFeed.Counter = apc;
-                liveFeedCounter = apc;
                 startThread(liveFeed.startFetchingData);
                 return;
             }
@@ -290,7 +288,6 @@ namespace TalvaVik
             {
                 liveFeed.startWorking();
                 liveFeed = null;
-                liveFeedCounter = null;
             }
         }
 

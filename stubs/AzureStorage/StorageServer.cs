@@ -17,10 +17,10 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -226,7 +226,6 @@ namespace AzureStorageStub
             }
             else
             {
-                string length = request.Headers["Content-Length"];
                 foreach (string name in new[] { "Content-Encoding", "Content-Language", "Content-Length", "Content-MD5", "Content-Type", "Date", "If-Modified-Since", "If-Match", "If-None-Match", "If-Unmodified-Since", "Range" })
                 {
                     string value = request.Headers[name];
@@ -261,12 +260,13 @@ namespace AzureStorageStub
             }
             if (slash < 0 && query["restype"] == "container" && query["comp"] == "list")
             {
+                string containerUrl = baseUrl(context) + containerName;
                 StringBuilder xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><EnumerationResults ContainerName=\"");
-                xml.Append(SecurityElementEscape(baseUrl(context) + containerName)).Append("\"><Blobs>");
+                xml.Append(SecurityElement.Escape(containerUrl)).Append("\"><Blobs>");
                 foreach (KeyValuePair<string, byte[]> blob in blobs)
                 {
-                    xml.Append("<Blob><Name>").Append(SecurityElementEscape(blob.Key)).Append("</Name><Url>")
-                       .Append(SecurityElementEscape(baseUrl(context) + containerName + "/" + blob.Key)).Append("</Url><Properties><Content-Length>")
+                    xml.Append("<Blob><Name>").Append(SecurityElement.Escape(blob.Key)).Append("</Name><Url>")
+                       .Append(SecurityElement.Escape(containerUrl + "/" + blob.Key)).Append("</Url><Properties><Content-Length>")
                        .Append(blob.Value.Length).Append("</Content-Length></Properties></Blob>");
                 }
                 xml.Append("</Blobs><NextMarker /></EnumerationResults>");
@@ -280,11 +280,6 @@ namespace AzureStorageStub
                 return;
             }
             respond(context, 200, "application/octet-stream", content, null);
-        }
-
-        static string SecurityElementEscape(string s)
-        {
-            return System.Security.SecurityElement.Escape(s);
         }
 
         static string baseUrl(HttpListenerContext context)
