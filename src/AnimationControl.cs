@@ -45,6 +45,8 @@ namespace TalvaVik
             InitializeComponent();
             this.DoubleBuffered = true;
             t = new Thread(new ThreadStart(this.run));
+            // A background thread, so that it never keeps the program alive.
+            t.IsBackground = true;
             
             // Running is set before the thread starts, so the first loop pass already animates.
             this.start();
@@ -314,8 +316,10 @@ namespace TalvaVik
                     y = (int)(cy + cy * Math.Sin(dbltheta));
 
                     if (theta == 360) { theta = 0; }
-                    p = new Pen(new SolidBrush(animColors[i]),lineWidth);
-                    g.DrawLine(p, new Point(cx, cy), new Point(x, y));
+                    using (p = new Pen(animColors[i],lineWidth))
+                    {
+                        g.DrawLine(p, new Point(cx, cy), new Point(x, y));
+                    }
                 }
 
                 // Covers the centre with a BackColor ellipse of (100 - lineThickness)% of the
@@ -327,7 +331,10 @@ namespace TalvaVik
                 Rectangle r1 = new Rectangle(new Point(centerX, centerY),
                                              new Size((this.Width) * (100 - lineThickness) / 100, (this.Height) * (100 - lineThickness) / 100));
 
-                g.FillEllipse(new SolidBrush(this.BackColor), r1);
+                using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                {
+                    g.FillEllipse(backBrush, r1);
+                }
 
             }
 
@@ -339,7 +346,11 @@ namespace TalvaVik
                 // pixels.
                 r1 = new Rectangle(new Point(r2.X + 10, this.ClientRectangle.Y + 10), new Size(this.ClientRectangle.Width - 20, this.ClientRectangle.Height - 20));
                 // Starts at theta and sweeps sweepAngle degrees clockwise.
-                g.DrawArc(new Pen(new LinearGradientBrush(r1, barColor, this.BackColor, LinearGradientMode.ForwardDiagonal), 5), r1, theta, sweepAngle);
+                using (LinearGradientBrush arcBrush = new LinearGradientBrush(r1, barColor, this.BackColor, LinearGradientMode.ForwardDiagonal))
+                using (Pen arcPen = new Pen(arcBrush, 5))
+                {
+                    g.DrawArc(arcPen, r1, theta, sweepAngle);
+                }
             }
 
 
@@ -348,6 +359,8 @@ namespace TalvaVik
 
         protected override void Dispose(bool disposing)
         {
+            // A disposed control has nothing left to animate.
+            EndAnimationThread();
             if (disposing && (components != null))
             {
                 components.Dispose();

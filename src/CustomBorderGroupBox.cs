@@ -45,12 +45,16 @@ namespace TalvaVik
           textRect.Height = tSize.Height;
           // Filling with BackColor hides the border line behind the caption before the text is
           // drawn.
-          e.Graphics.FillRectangle(new SolidBrush(BackColor), textRect);
-          e.Graphics.DrawString(
-            this.Text,
-            this.Font,
-            new SolidBrush(ForeColor),
-            textRect);
+          using (SolidBrush backBrush = new SolidBrush(BackColor))
+          using (SolidBrush foreBrush = new SolidBrush(ForeColor))
+          {
+            e.Graphics.FillRectangle(backBrush, textRect);
+            e.Graphics.DrawString(
+              this.Text,
+              this.Font,
+              foreBrush,
+              textRect);
+          }
         }
     }
 }

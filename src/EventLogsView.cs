@@ -88,8 +88,14 @@ namespace TalvaVik
 
         private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
         {
+            // With nothing selected, as in an empty grid, there is no row to move from.
+            if (dataGridView1.SelectedRows.Count == 0)
+            {
+                return;
+            }
             int rowindex = dataGridView1.SelectedRows[0].Index;
 
+            // The details follow the row that the key moves to, as they do for a click.
             if (e.KeyCode == Keys.Down)
             {
                 // Stops at the last row so the index never passes Rows.Count - 1.
@@ -97,6 +103,7 @@ namespace TalvaVik
                 {
                     dataGridView1.Rows[rowindex + 1].Selected = true;
                     rowindex = rowindex + 1;
+                    populateScreenControlsFromTable(rowindex);
                 }
             }
             else if (e.KeyCode == Keys.Up)
@@ -105,6 +112,7 @@ namespace TalvaVik
                 {
                     dataGridView1.Rows[rowindex - 1].Selected = true;
                     rowindex = rowindex - 1;
+                    populateScreenControlsFromTable(rowindex);
                 }
             }
         }

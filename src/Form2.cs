@@ -370,8 +370,7 @@ namespace TalvaVik
 
         private void Form2_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The live feed and the busy indicator run on threads of their own; the indicator's
-            // is a foreground thread that would keep the program alive.
+            // The live feed and the busy indicator run on threads of their own, which end here.
             timer_Loading.Stop();
             stopLiveFeed();
             animationControl1.EndAnimationThread();

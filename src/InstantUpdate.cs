@@ -16,8 +16,10 @@ namespace TalvaVik
             get
             {
                 String timespanGet = textBox1.Text;
-                // Throws if the text is empty or exceeds int range.
-                int datatime = Convert.ToInt32(timespanGet);
+                // 0 when the text is empty or exceeds int range, as the other time-span controls
+                // give 0 when nothing is selected.
+                int datatime;
+                int.TryParse(timespanGet, out datatime);
                 return datatime;
             }
             set

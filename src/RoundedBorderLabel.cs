@@ -18,6 +18,8 @@ namespace TalvaVik
         public short bottomLeftCircleRadius = 10;
         public short bottomRightCircleRadius = 10;
 
+        private Size regionSize = Size.Empty;
+
         public RoundedBorderLabel()
         {
             this.DoubleBuffered = true;
@@ -177,10 +179,15 @@ namespace TalvaVik
 
             // Closing joins the end of the top edge back to the start of the first arc or line.
             gp.CloseFigure();
-            // A new Region is built on every paint, so it always follows the current size and
-            // corner settings.
-            Region = new Region(gp);
-            
+            // A new Region is set only when the size has changed since the last one, because
+            // setting it repaints the label, and so on every paint it would paint again at once.
+            if (regionSize != Size)
+            {
+                regionSize = Size;
+                Region = new Region(gp);
+            }
+            gp.Dispose();
+            myPen.Dispose();
         }
 
     }

@@ -37,6 +37,7 @@ namespace TalvaVik
         private Button btn_Cancel;
         private Button btn_Apply;
         private bool cancel;
+        private Size regionSize = Size.Empty;
         public System.Threading.Timer timer;
 
         protected override void Dispose(bool disposing)
@@ -475,9 +476,19 @@ namespace TalvaVik
             gp.AddLine(new Point(topinput_t, rightup), new Point(topleft_t, topoutput_t));
             gp.CloseFigure();
 
-            // Setting the region here means corner changes take effect at the next paint. The
+            // The region is set only when the size has changed since the last one, because
+            // setting it repaints the form; corner changes take effect at the next resize. The
             // property setters above do not invalidate the form.
-            this.Region = new System.Drawing.Region(gp);
+            if (regionSize != this.Size)
+            {
+                regionSize = this.Size;
+                System.Drawing.Region old = this.Region;
+                this.Region = new System.Drawing.Region(gp);
+                if (old != null)
+                    old.Dispose();
+            }
+            gp.Dispose();
+            p.Dispose();
         }
 
         public TestForm()

@@ -63,11 +63,11 @@ namespace TalvaVik
             switch (m.Msg)        
             {                         
                 // When the non-client area size is recalculated, the style is read and written
-                // back without the horizontal bar before the default handling runs.
+                // back without either bar before the default handling runs.
                 case 0x0083: // WM_NCCALCSIZE                                                                                                               
                     style = GetWindowLong(this.Handle, GWL_STYLE);
                     if ((style & WS_VSCROLL) == WS_VSCROLL)
-                        SetWindowLong(this.Handle, GWL_STYLE, style & ~WS_HSCROLL);
+                        SetWindowLong(this.Handle, GWL_STYLE, style &= ~WS_VSCROLL);
                     if ((style & WS_HSCROLL) == WS_HSCROLL)
                         SetWindowLong(this.Handle, GWL_STYLE, style & ~WS_HSCROLL);                
                     base.WndProc(ref m);

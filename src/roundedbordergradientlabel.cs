@@ -29,25 +29,25 @@ namespace TalvaVik
         public bool GradientEnabled
         {
             get { return gradientEnabled; }
-            set { gradientEnabled = value; }
+            set { gradientEnabled = value; Invalidate(); }
         }
 
         public LinearGradientMode GradientMode
         {
             get { return mode; }
-            set { mode = value; }
+            set { mode = value; Invalidate(); }
         }
 
         public Color TopColor
         {
             get{return topColor;}
-            set{topColor = value;}
+            set{topColor = value; Invalidate();}
         }
 
         public Color BottomColor
         {
             get { return bottomColor; }
-            set { bottomColor = value; }
+            set { bottomColor = value; Invalidate(); }
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -58,10 +58,12 @@ namespace TalvaVik
 
                 Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
 
-                // The brush is never disposed; the rectangle must be non-empty or
-                // LinearGradientBrush throws on a zero-size control.
-                LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, this.Width, this.Height), topColor, bottomColor, mode);
-                g.FillRectangle(brush, rect);
+                // The rectangle must be non-empty or LinearGradientBrush throws on a zero-size
+                // control.
+                using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, this.Width, this.Height), topColor, bottomColor, mode))
+                {
+                    g.FillRectangle(brush, rect);
+                }
             }
             else
             {

@@ -37,6 +37,18 @@ namespace TalvaVik.Tests
         }
 
         [Fact]
+        public void LiveFeedIntervalLeftEmptyReadsAsZero()
+        {
+            using (TestForm tf = new TestForm())
+            {
+                tf.setGraphTimeLineData("Live Feed", 5, DateTime.Now);
+                GraphTimeLine timeLine = StandIn.Field<GraphTimeLine>(tf, "graphTimeLine1");
+                StandIn.Field<TextBox>(StandIn.Field<InstantUpdate>(timeLine, "instantUpdate1"), "textBox1").Text = "";
+                Assert.Equal(0, tf.getGraphTimeLineValue());
+            }
+        }
+
+        [Fact]
         public void DialogClosedByTheWindowManagerIsCancelled()
         {
             using (TestForm tf = new TestForm())

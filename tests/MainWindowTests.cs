@@ -82,6 +82,12 @@ namespace TalvaVik.Tests
                 StandIn.Field<Button>(view, "button2").PerformClick();
                 Assert.Equal(1, grid.SelectedRows.Cast<DataGridViewRow>().Single().Index);
                 Assert.Equal("1309", StandIn.Field<Label>(view, "lbl_EventIDValue").Text);
+
+                // The arrow keys take the details along; with no row selected they do nothing.
+                StandIn.Call(view, "dataGridView1_KeyDown", grid, new KeyEventArgs(Keys.Down));
+                Assert.Equal("36", StandIn.Field<Label>(view, "lbl_EventIDValue").Text);
+                grid.ClearSelection();
+                StandIn.Call(view, "dataGridView1_KeyDown", grid, new KeyEventArgs(Keys.Up));
             }
         }
 
@@ -93,6 +99,25 @@ namespace TalvaVik.Tests
             AnimationControl busy = StandIn.Field<AnimationControl>(f2, "animationControl1");
             f2.Close();
             Assert.True(busy.t.Join(5000));
+
+            AnimationControl disposed = new AnimationControl();
+            disposed.Dispose();
+            Assert.True(disposed.t.Join(5000));
+        }
+
+        [Fact]
+        public void TreeTakesBothScrollBarsOff()
+        {
+            const int GWL_STYLE = -16, WS_VSCROLL = 0x00200000, WS_HSCROLL = 0x00100000, WS_VISIBLE = 0x10000000;
+            Type type = typeof(Form2).Assembly.GetType("TalvaVik.CustomTreeView");
+            using (TreeView tree = (TreeView)Activator.CreateInstance(type))
+            {
+                IntPtr handle = tree.Handle;
+                type.GetMethod("SetWindowLong").Invoke(null, new object[] { handle, GWL_STYLE, WS_VISIBLE | WS_VSCROLL | WS_HSCROLL });
+                object[] calcSize = { Message.Create(handle, 0x0083, IntPtr.Zero, IntPtr.Zero) };
+                StandIn.Call(tree, "WndProc", calcSize);
+                Assert.Equal(WS_VISIBLE, type.GetMethod("GetWindowLong").Invoke(null, new object[] { handle, GWL_STYLE }));
+            }
         }
     }
 }
