@@ -43,7 +43,7 @@ namespace TalvaVik
             } while (keepWorking);
         }
 
-        private bool keepWorking = true;
+        private volatile bool keepWorking = true;
         private int refreshInterval;
         private WorkerThread worker;
         private AzurePerformanceCounter counter;

@@ -413,8 +413,13 @@ namespace TalvaVik
 		asa.Roles.Add(azureRole.RoleInstance, azureRole);
 	}
 	string text4 = readBlob(ht, deploymentBlob);
+	// If readBlob failed it returned null or an empty string. The instance then has no counters,
+	// and the other blobs and the event logs go on.
+	if (string.IsNullOrEmpty(text4))
+	{
+		return;
+	}
 	XmlDocument xmlDocument = new XmlDocument();
-	// If readBlob failed it returned null or an empty string, and LoadXml throws here for either.
 	xmlDocument.LoadXml(text4);
 		XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("PerformanceCounterConfiguration");
 		foreach (XmlNode xmlNode in elementsByTagName)
@@ -601,16 +606,17 @@ namespace TalvaVik
 			bool flag2 = false;
 			DataTable dataTable = new DataTable();
 			string s = "";
+			string param = "";
 			int num2 = 0;
 			try
 			{
 				do
 				{
-					// The filter repeats on every pass, but startDate is moved forward to the
-					// latest timestamp read, so each pass asks only for events after the newest
-					// one already loaded. The "s" format gives a sortable timestamp such as
-					// 2010-05-14T09:30:00.
-					text = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADWindowsEventLogsTable()?$filter=DeploymentId%20eq%20'" + asa.DeploymentID + "' and Timestamp%20gt%20datetime'" + startDate.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + endDate.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'";
+					// The filter is the same on every pass; the continuation tokens of the last
+					// page, sent back in param, make the service go on where that page ended. The
+					// service reads the times as UTC, so the local times are converted first. The
+					// "s" format gives a sortable timestamp such as 2010-05-14T09:30:00.
+					text = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADWindowsEventLogsTable()?$filter=DeploymentId%20eq%20'" + asa.DeploymentID + "' and Timestamp%20gt%20datetime'" + startDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + endDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
 					HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text);
 					if (GeneralUtil.getInstance().isProxyEnabled())
 					{
@@ -633,16 +639,18 @@ namespace TalvaVik
 					string value = "SharedKey " + asa.AccountName + ":" + Convert.ToBase64String(hMACSHA.ComputeHash(Encoding.UTF8.GetBytes(str)));
 					httpWebRequest.Headers.Add("Authorization", value);
 					flag2 = false;
+					param = "";
 					using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 					{
 						foreach (string text2 in httpWebResponse.Headers.AllKeys)
 						{
-							// Either continuation header marks more pages. The tokens themselves
-							// are never sent back; the loop relies on the moved start date
-							// instead.
+							// Either continuation header marks more pages. Each token goes back
+							// as a query parameter of its own name, NextPartitionKey or
+							// NextRowKey.
 							if (text2.Equals("x-ms-continuation-NextPartitionKey") || text2.Equals("x-ms-continuation-NextRowKey"))
 							{
 								flag2 = true;
+								param += "&" + text2.Substring("x-ms-continuation-".Length) + "=" + Uri.EscapeDataString(httpWebResponse.Headers[text2]);
 							}
 						}
 						using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
@@ -698,12 +706,6 @@ namespace TalvaVik
 										{
 											DateTime t = DateTime.Parse(xmlNode2.InnerText);
 											array[num4++] = t.ToString("dd/MM/yyyy hh:mm tt");
-											// The newest timestamp becomes the lower bound for the
-											// next page's filter.
-											if (t.ToFileTime() > startDate.ToFileTime())
-											{
-												startDate = t;
-											}
 											continue;
 										}
 									}
@@ -762,9 +764,9 @@ namespace TalvaVik
 						"/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'",
 						text2,
 						"' and Timestamp%20gt%20datetime'",
-						dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
+						dateTime.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
 						"' and Timestamp%20lt%20datetime'",
-						dateTime2.ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
+						dateTime2.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
 						"'"
 					});
 				}
@@ -776,7 +778,7 @@ namespace TalvaVik
 						"/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'",
 						text2,
 						"') and (Timestamp%20gt%20datetime'",
-						dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
+						dateTime.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
 						"')"
 					});
 				}
@@ -828,9 +830,10 @@ namespace TalvaVik
 				catch (WebException ex)
 				{
 					text4 = ex.Message + "\n";
-					// An error that has no response, such as a DNS failure, throws here, and the
-					// outer catch swallows it. The update below still runs without "data" or
-					// "date".
+					// The update below carries the error in place of "data" and "date". An error
+					// that has no response, such as a DNS failure, throws here, and the outer
+					// catch passes over it.
+					hashtable.Add("Exception", ex);
 					using (StreamReader streamReader2 = new StreamReader(ex.Response.GetResponseStream()))
 					{
 						string xml = streamReader2.ReadToEnd();
@@ -869,16 +872,14 @@ namespace TalvaVik
 					if (hashtable.ContainsKey("EndDate"))
 					{
 						dateTime2 = (DateTime)hashtable["EndDate"];
-						// Paging here never sends continuation tokens; it narrows the time window
-						// instead. After each page the start date moves to the newest timestamp
-						// seen, so the next request asks only for rows strictly later than that.
-						// Rows sharing that exact timestamp and not returned on the page are
-						// skipped.
-						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'" + text3 + "' and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and Timestamp%20gt%20datetime'" + dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + dateTime2.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
+						// The filter is the same on every page; param carries the continuation
+						// tokens of the last page, so the service goes on where that page ended.
+						// The service reads the times as UTC, so the local times are converted.
+						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'" + text3 + "' and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and Timestamp%20gt%20datetime'" + dateTime.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + dateTime2.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
 					}
 					else
 					{
-						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'" + text3 + "') and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and (Timestamp%20gt%20datetime'" + dateTime.ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "')" + param;
+						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'" + text3 + "') and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and (Timestamp%20gt%20datetime'" + dateTime.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "')" + param;
 					}
 					HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUriString);
 					if (GeneralUtil.getInstance().isProxyEnabled())
@@ -900,6 +901,16 @@ namespace TalvaVik
 					{
 						using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 						{
+							// Each continuation token goes back as a query parameter of its
+							// own name, NextPartitionKey or NextRowKey.
+							param = "";
+							foreach (string header in httpWebResponse.Headers.AllKeys)
+							{
+								if (header.Equals("x-ms-continuation-NextPartitionKey") || header.Equals("x-ms-continuation-NextRowKey"))
+								{
+									param += "&" + header.Substring("x-ms-continuation-".Length) + "=" + Uri.EscapeDataString(httpWebResponse.Headers[header]);
+								}
+							}
 							using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
 							{
 								text4 = streamReader.ReadToEnd();
@@ -909,7 +920,6 @@ namespace TalvaVik
 								XmlNode firstChild = xmlDocument.FirstChild;
 								XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(xmlDocument.NameTable);
 								xmlNamespaceManager.AddNamespace("d", "http://schemas.microsoft.com/ado/2007/08/dataservices");
-								DateTime latestDate = dateTime;
 								num2 = elementsByTagName.Count;
 								if (num2 > 0)
 								{
@@ -921,17 +931,6 @@ namespace TalvaVik
 
 										arrayList2.Add(DateTime.Parse(xmlNode2.InnerText));
 										arrayList.Add(xmlNode3.InnerText);
-										
-										// Timestamps are compared through file time, which turns
-										// local-kind values into UTC first.
-										if (latestDate.ToFileTime() < DateTime.Parse(xmlNode2.InnerText).ToFileTime())
-										{
-											latestDate = DateTime.Parse(xmlNode2.InnerText);
-										}
-									}
-									if (dateTime.ToFileTime() < latestDate.ToFileTime())
-									{
-										dateTime = latestDate;
 									}
 								}
 							}
@@ -954,7 +953,7 @@ namespace TalvaVik
 					}
 					num += num2;
 				}
-				while (num2 == 1000 && num < 5000);
+				while (param.Length > 0 && num < 5000);
 				// Old results are removed before the new ones are stored, so a table that has been
 				// handled before does not throw on Add.
 				if (hashtable.ContainsKey("data"))

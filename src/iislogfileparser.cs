@@ -94,10 +94,14 @@ namespace TalvaVik
         /// </summary>
         public void parseHeader(string headerLine)
         {
+            // The line may end in '\r', which would otherwise stay on its last token.
+            headerLine = headerLine.Trim();
             if (headerLine.StartsWith("#Fields"))
             {
-                //The field list is hardcoded so that every log file gets the same column order,
-                //whatever order IIS writes its fields in.
+                //The columns come from a hardcoded field list so that every log file gets the same
+                //column order, whatever order IIS writes its fields in. header keeps the file's
+                //own field order, "#Fields:" first, by which parseLine puts each value in its column.
+                header = headerLine.Split(delimiter);
 
                 headerLine = "#Fields: date time s-sitename s-computername s-ip cs-method cs-uri-stem cs-uri-query s-port cs-username c-ip cs-version cs(User-Agent) cs(Cookie) cs(Referer) cs-host sc-status sc-substatus sc-win32-status sc-bytes cs-bytes time-taken";
 
@@ -107,15 +111,12 @@ namespace TalvaVik
                 // the token count: 22 fields give 22 columns.
                 columnCount = split.Length - 1;
 
-                header = new string[columnCount];
-
                 //start from 1, because split[0] is a comment "#Fields".
 
                 try
                 {
                     for (int i = 1; i <= columnCount; i++)
                     {
-                        header[i - 1] = split[i];
                         // Looking up a field with no entry in headerToString throws here, and the
                         // empty catch leaves isHeaderParsed false with only some columns added.
                         if(!(tableData.Columns.Contains(headerToString[split[i]].ToString())))
@@ -129,7 +130,8 @@ namespace TalvaVik
             }
             else if (headerLine.StartsWith("#Software"))
             {
-                string[] split = headerLine.Split(delimiter);
+                // The software name may hold spaces, so all that follows "#Software:" is kept.
+                string[] split = headerLine.Split(delimiter, 2);
                 iisSoftwareVersion = split[1];
             }
             else if (headerLine.StartsWith("#Version"))
@@ -152,8 +154,9 @@ namespace TalvaVik
 
 
         /// <summary>
-        /// Adds one data line as a row; rows with fewer tokens than columns are dropped and extra
-        /// tokens past columnCount are ignored.
+        /// Adds one data line as a row, each value in the column of its field in the file's
+        /// "#Fields" line; rows with fewer tokens than the file has fields are dropped, and extra
+        /// tokens and fields that have no column are ignored.
         /// </summary>
         public void parseLine(string line)
         {
@@ -164,7 +167,8 @@ namespace TalvaVik
                 return;
 
             line = line.Trim();
-            if (line.Length == 0)
+            // A data line before any "#Fields" line has no columns to go in.
+            if (line.Length == 0 || !isHeaderParsed)
                 return;
 
 
@@ -173,14 +177,15 @@ namespace TalvaVik
 
             string[] split = line.Split(delimiter);
 
-            if (split.Length < columnCount)
+            if (split.Length < header.Length - 1)
                 return;
 
-            for (int i = 0; i < columnCount; i++)
+            for (int i = 1; i < header.Length; i++)
             {
                 // It's all strings, just assign the object directly instead of double for loop and
                 // Casting expensive operations.
-                dataObject[i] = split[i];
+                if (headerToString.ContainsKey(header[i]))
+                    dataObject[tableData.Columns.IndexOf(headerToString[header[i]].ToString())] = split[i - 1];
             }
 
 
@@ -214,8 +219,8 @@ namespace TalvaVik
             isHeaderParsed = false;
 
             
-            // Splitting on '\n' alone leaves a trailing '\r' on each line; parseLine trims it, but
-            // header lines keep it, so the last header token carries it.
+            // Splitting on '\n' alone leaves a trailing '\r' on each line; parseLine and
+            // parseHeader trim it.
             string[] logLines = ilf.LogFile.Split(splitLine);
             tableData = new DataTable();
 

@@ -16,8 +16,8 @@ namespace TalvaVik
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Form2 f2 = null;
-            // The setup dialog is shown only when no user details are stored; otherwise f2 stays
-            // null when it reaches Application.Run.
+            // The setup dialog is shown only when no user details are stored; otherwise the main
+            // window opens on the stored details.
             if (GeneralUtil.getInstance().getUserDetails() == null)
             {
                 Form1 dlg = new Form1();
@@ -63,14 +63,22 @@ namespace TalvaVik
                 
                 f2.startConnection(asa);
             }
-            // Any exception thrown out of the message loop is swallowed and the program simply
-            // exits.
+            else
+            {
+                Hashtable stored = GeneralUtil.getInstance().getUserDetails();
+                AzureStorageAccount asa = new AzureStorageAccount(stored["AccountName"].ToString(), stored["AccountKey"].ToString(), stored["DeploymentID"].ToString(), true);
+                f2 = new Form2();
+                f2.addAccountDetails(asa);
+                f2.startConnection(asa);
+            }
+            // Any exception thrown out of the message loop is shown before the program exits.
             try
             {
                 Application.Run(f2);
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             
         }

@@ -40,26 +40,31 @@ namespace TalvaVik.Tests
 
         static StorageServer start()
         {
+            // The tests run in a time zone far from UTC, so that local times sent where the
+            // service reads UTC show as missing samples and events.
+            Environment.SetEnvironmentVariable("TZ", "Pacific/Auckland");
+            TimeZoneInfo.ClearCachedData();
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "TalvaVik.csproj")))
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             string data = Path.Combine(Path.GetTempPath(), "talvavik-standin-" + Guid.NewGuid().ToString("N"));
             copy(Path.Combine(root, "stubs", "AzureStorage", "seed"), data);
             // A second deployment whose one counter has a sample every 30 seconds: more than a
-            // table page holds.
+            // table page holds. The samples are stored in threes that share a timestamp, as
+            // diagnostics' batched transfers store them, so that a page ends amid one.
             StringBuilder rows = new StringBuilder();
             for (int i = 0; i < BigSamples; i++)
             {
                 int seconds = -84000 + 30 * i;
-                rows.AppendFormat(CultureInfo.InvariantCulture, "ticks(now{0}s),big{1:D5},now{0}s,{2},BigRole,BigRole_IN_0,{3},{1}\n", seconds, i, BigDeployment, Processor);
+                rows.AppendFormat(CultureInfo.InvariantCulture, "ticks(now{0}s),big{1:D5},now{4}s,{2},BigRole,BigRole_IN_0,{3},{1}\n", seconds, i, BigDeployment, Processor, -84000 + 90 * (i / 3));
             }
             File.AppendAllText(Path.Combine(data, "tables", "WADPerformanceCountersTable.csv"), rows.ToString());
-            // And more events than a table page holds.
+            // And more events than a table page holds, stored in threes in the same way.
             StringBuilder events = new StringBuilder();
             for (int i = 0; i < BigEvents; i++)
             {
                 int seconds = -84000 + 30 * i;
-                events.AppendFormat(CultureInfo.InvariantCulture, "ticks(now{0}s),ev{1:D5},now{0}s,ticks(now{0}s),{2},BigRole,BigRole_IN_0,{{0}},Source,{1},4,1,1,Application,Event {1},<Event/>\n", seconds, i, BigDeployment);
+                events.AppendFormat(CultureInfo.InvariantCulture, "ticks(now{0}s),ev{1:D5},now{3}s,ticks(now{0}s),{2},BigRole,BigRole_IN_0,{{0}},Source,{1},4,1,1,Application,Event {1},<Event/>\n", seconds, i, BigDeployment, -84000 + 90 * (i / 3));
             }
             File.AppendAllText(Path.Combine(data, "tables", "WADWindowsEventLogsTable.csv"), events.ToString());
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);

@@ -63,7 +63,7 @@ namespace TalvaVik.Tests
         }
 
         [Fact]
-        public void WrongKeyListsNothingAndRaisesConnectionFailed()
+        public void StorageErrorsReachTheCallerAndStopNothingElse()
         {
             Hashtable details = new Hashtable();
             details.Add("AccountName", StandIn.Account);
@@ -73,9 +73,28 @@ namespace TalvaVik.Tests
             Assert.Null(new WorkerThread().listBlobs(details));
 
             Recorder r = new Recorder();
-            r.Worker(StandIn.account(StandIn.WrongKey)).startBackgroundWork();
+            WorkerThread worker = r.Worker(StandIn.account(StandIn.WrongKey));
+            worker.startBackgroundWork();
             Assert.True(r.Failed);
             Assert.Empty(r.Roles);
+
+            // A refused counter fetch hands on its error.
+            Hashtable ht = new Hashtable();
+            ht.Add("RoleName", "WebRole");
+            ht.Add("CounterName", StandIn.Processor);
+            ht.Add("StartDate", DateTime.Now.AddDays(-1));
+            worker.getDataForPerformanceCounter(ht);
+            Assert.IsType<System.Net.WebException>(r.Updates.Single()["Exception"]);
+
+            // A control blob that can't be read leaves its instance without counters.
+            Recorder r2 = new Recorder();
+            Hashtable blob = new Hashtable();
+            blob.Add("AccountName", StandIn.Account);
+            blob.Add("AccountKey", StandIn.Key);
+            blob.Add("DeploymentID", StandIn.Deployment);
+            r2.Worker(StandIn.account()).processDeploymentBlob(blob, StandIn.Deployment + "/GoneRole/GoneRole_IN_0");
+            Assert.Equal("GoneRole_IN_0", r2.Roles.Single().RoleInstance);
+            Assert.Empty(r2.Counters);
         }
 
         [Fact]
