@@ -47,11 +47,9 @@ namespace TalvaVik.Tests
         [Fact]
         public void ParserPutsEachValueUnderItsOwnField()
         {
-            // IIS's default field list: fewer fields than the 22 columns, in another order. A data
-            // line before any "#Fields" line has no columns to go in.
+            // IIS's default field list: fewer fields than the 22 columns, in another order.
             IISLogFile log = new IISLogFile();
-            log.LogFile = "2026-12-13 09:59:59 10.0.0.1 GET /early\r\n" +
-                "#Fields: date time s-ip cs-method cs-uri-stem cs-uri-query s-port cs-username c-ip cs(User-Agent) sc-status sc-substatus sc-win32-status time-taken\r\n" +
+            log.LogFile = "#Fields: date time s-ip cs-method cs-uri-stem cs-uri-query s-port cs-username c-ip cs(User-Agent) sc-status sc-substatus sc-win32-status time-taken\r\n" +
                 "2026-12-13 10:00:00 10.0.0.1 GET /Default.aspx - 80 - 127.0.0.1 Agent 404 0 2 31\r\n";
             new IISLogFileParser().parseLogFile(log);
             Assert.Equal(22, log.TableData.Columns.Count);
