@@ -120,37 +120,22 @@ namespace TalvaVik
 		/// </summary>
 		public string listBlobs(Hashtable ht)
 		{
-			string text = ht["AccountName"].ToString();
-			string text2 = ht["AccountKey"].ToString();
-			ht["DeploymentID"].ToString();
-			bool flag = true;
-			string value = ht.ContainsKey("Container") ? ht["Container"].ToString() : "wad-control-container";
-			string value2 = "GET";
-			string value3 = flag ? "https://" : "http://";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
+			string accountName = ht["AccountName"].ToString();
+			string accountKey = ht["AccountKey"].ToString();
+			string container = ht.ContainsKey("Container") ? ht["Container"].ToString() : "wad-control-container";
+			string stringToSign = "";
 			string result = "";
-			text3 = GeneralUtil.getInstance().getEndpoint("BlobEndpoint", text);
-			text3 = text3 + "/" + value;
-			text4 = "?restype=container&comp=list";
-			Uri requestUri = new Uri(text3 + text4);
+			Uri requestUri = new Uri(GeneralUtil.getInstance().getEndpoint("BlobEndpoint", accountName) + "/" + container + "?restype=container&comp=list");
 			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUri.AbsoluteUri);
-			Hashtable userDetails = null;
-			NetworkCredential credentials;
-			WebProxy proxy;
 			if (GeneralUtil.getInstance().isProxyEnabled())
 			{
 				httpWebRequest.AllowAutoRedirect = false;
-				userDetails = GeneralUtil.getInstance().getUserDetails();
-				credentials = new NetworkCredential();
-				proxy = new WebProxy("http://" + userDetails["ProxyHostName"].ToString() + ":" + Convert.ToInt32(userDetails["ProxyPort"].ToString()), true);
+				Hashtable userDetails = GeneralUtil.getInstance().getUserDetails();
+				WebProxy proxy = new WebProxy("http://" + userDetails["ProxyHostName"].ToString() + ":" + Convert.ToInt32(userDetails["ProxyPort"].ToString()), true);
 				proxy.Credentials = new NetworkCredential(userDetails["ProxyUserName"].ToString(), userDetails["ProxyPassword"].ToString());
 				httpWebRequest.Proxy = proxy;
-				credentials.UserName = userDetails["ProxyUserName"].ToString();
-				credentials.Password = userDetails["ProxyPassword"].ToString();
 			}
-			httpWebRequest.Method = value2;
+			httpWebRequest.Method = "GET";
 			httpWebRequest.ContentLength = 0L;
 			// These x-ms-* headers must be in place before GetCanonicalizedHeaders runs, because
 			// only headers already on the request are signed.
@@ -160,26 +145,25 @@ namespace TalvaVik
 			// Content-Length is 0 here, and with this API version it is signed as an empty string.
 			// Then come the canonical x-ms-* headers and the canonical resource. Any extra or
 			// missing newline changes the signature and the service rejects the request.
-			text5 += "GET\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += WorkerThread.GetCanonicalizedHeaders(httpWebRequest);
-			text5 += WorkerThread.GetCanonicalizedResourceVersion2(requestUri, text);
-			byte[] array = Encoding.UTF8.GetBytes(text5);
+			stringToSign += "GET\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += GetCanonicalizedHeaders(httpWebRequest);
+			stringToSign += GetCanonicalizedResourceVersion2(requestUri, accountName);
 			// The account key is base64. A key that is not valid base64 throws FormatException
 			// here, outside the try, so it reaches the caller.
-			HMACSHA256 hMACSHA = new HMACSHA256(Convert.FromBase64String(text2));
-			string value4 = "SharedKey " + text + ":" + Convert.ToBase64String(hMACSHA.ComputeHash(array));
-			httpWebRequest.Headers.Add("Authorization", value4);
+			HMACSHA256 hMACSHA = new HMACSHA256(Convert.FromBase64String(accountKey));
+			string authorization = "SharedKey " + accountName + ":" + Convert.ToBase64String(hMACSHA.ComputeHash(Encoding.UTF8.GetBytes(stringToSign)));
+			httpWebRequest.Headers.Add("Authorization", authorization);
 			try
 			{
 				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
@@ -202,30 +186,26 @@ namespace TalvaVik
 				{
 					using (StreamReader streamReader2 = new StreamReader(ex.Response.GetResponseStream()))
 					{
-						string value5 = streamReader2.ReadToEnd();
-						Console.WriteLine(value5);
+						Console.WriteLine(streamReader2.ReadToEnd());
 					}
 				}
-				string result2 = null;
-				return result2;
+				return null;
 			}
 			return result;
 		}
 
 		private static ArrayList GetHeaderValues(NameValueCollection headers, string headerName)
 		{
-			ArrayList arrayList = new ArrayList();
+			ArrayList headerValues = new ArrayList();
 			string[] values = headers.GetValues(headerName);
 			if (values != null)
 			{
-				string[] array = values;
-				for (int i = 0; i < array.Length; i++)
+				foreach (string value in values)
 				{
-					string text = array[i];
-					arrayList.Add(text.TrimStart(new char[0]));
+					headerValues.Add(value.TrimStart());
 				}
 			}
-			return arrayList;
+			return headerValues;
 		}
 
 		/// <summary>
@@ -235,31 +215,30 @@ namespace TalvaVik
 		/// </summary>
 		private static string GetCanonicalizedHeaders(HttpWebRequest request)
 		{
-			ArrayList arrayList = new ArrayList();
-			foreach (string text in request.Headers.Keys)
+			ArrayList headerNames = new ArrayList();
+			foreach (string headerName in request.Headers.Keys)
 			{
-				if (text.ToLowerInvariant().StartsWith("x-ms-", StringComparison.Ordinal))
+				if (headerName.ToLowerInvariant().StartsWith("x-ms-", StringComparison.Ordinal))
 				{
-					arrayList.Add(text.ToLowerInvariant());
+					headerNames.Add(headerName.ToLowerInvariant());
 				}
 			}
-			arrayList.Sort();
-			StringBuilder stringBuilder = new StringBuilder();
-			foreach (string text2 in arrayList)
+			headerNames.Sort();
+			StringBuilder canonicalizedHeaders = new StringBuilder();
+			foreach (string headerName in headerNames)
 			{
-				StringBuilder stringBuilder2 = new StringBuilder(text2);
-				string text3 = ":";
-				foreach (string str in WorkerThread.GetHeaderValues(request.Headers, text2))
+				StringBuilder headerLine = new StringBuilder(headerName);
+				string separator = ":";
+				foreach (string headerValue in GetHeaderValues(request.Headers, headerName))
 				{
-					string str2 = str.Replace("\r\n", "");
-					stringBuilder2.Append(text3);
-					stringBuilder2.Append(str2);
-					text3 = ",";
+					headerLine.Append(separator);
+					headerLine.Append(headerValue.Replace("\r\n", ""));
+					separator = ",";
 				}
-				stringBuilder.Append(stringBuilder2.ToString());
-				stringBuilder.Append("\n");
+				canonicalizedHeaders.Append(headerLine.ToString());
+				canonicalizedHeaders.Append("\n");
 			}
-			return stringBuilder.ToString();
+			return canonicalizedHeaders.ToString();
 		}
 
 		/// <summary>
@@ -270,78 +249,64 @@ namespace TalvaVik
 		/// </summary>
 		private static string GetCanonicalizedResourceVersion2(Uri address, string accountName)
 		{
-			StringBuilder stringBuilder = new StringBuilder("/");
-			stringBuilder.Append(accountName);
-			stringBuilder.Append(address.AbsolutePath);
-			WorkerThread.CanonicalizedString canonicalizedString = new WorkerThread.CanonicalizedString(stringBuilder.ToString());
-			NameValueCollection nameValueCollection = HttpUtility.ParseQueryString(address.Query);
-			NameValueCollection nameValueCollection2 = new NameValueCollection();
-			foreach (string text in nameValueCollection.Keys)
+			CanonicalizedString canonicalizedString = new CanonicalizedString("/" + accountName + address.AbsolutePath);
+			NameValueCollection queryParameters = HttpUtility.ParseQueryString(address.Query);
+			NameValueCollection lowercaseParameters = new NameValueCollection();
+			foreach (string name in queryParameters.Keys)
 			{
-				ArrayList arrayList = new ArrayList(nameValueCollection.GetValues(text));
-				arrayList.Sort();
-				StringBuilder stringBuilder2 = new StringBuilder();
-				foreach (object obj in arrayList)
+				ArrayList values = new ArrayList(queryParameters.GetValues(name));
+				values.Sort();
+				StringBuilder joinedValues = new StringBuilder();
+				foreach (object value in values)
 				{
-					if (stringBuilder2.Length > 0)
+					if (joinedValues.Length > 0)
 					{
-						stringBuilder2.Append(",");
+						joinedValues.Append(",");
 					}
-					stringBuilder2.Append(obj.ToString());
+					joinedValues.Append(value.ToString());
 				}
 				// The null check covers parameters that have no name. These sort first in the list
 				// below.
-				nameValueCollection2.Add(text == null ? text : text.ToLowerInvariant(), stringBuilder2.ToString());
+				lowercaseParameters.Add(name == null ? name : name.ToLowerInvariant(), joinedValues.ToString());
 			}
-			ArrayList arrayList2 = new ArrayList(nameValueCollection2.AllKeys);
-			arrayList2.Sort();
-			foreach (string text2 in arrayList2)
+			ArrayList names = new ArrayList(lowercaseParameters.AllKeys);
+			names.Sort();
+			foreach (string name in names)
 			{
-				StringBuilder stringBuilder3 = new StringBuilder(string.Empty);
-				stringBuilder3.Append(text2);
-				stringBuilder3.Append(":");
-				stringBuilder3.Append(nameValueCollection2[text2]);
-				canonicalizedString.AppendCanonicalizedElement(stringBuilder3.ToString());
+				canonicalizedString.AppendCanonicalizedElement(name + ":" + lowercaseParameters[name]);
 			}
 			return canonicalizedString.Value;
 		}
 
 		public void startBackgroundWork()
 		{
-			Hashtable hashtable = new Hashtable();
-			hashtable.Add("AccountName", asa.AccountName);
-			hashtable.Add("AccountKey", asa.AccountKey);
-			hashtable.Add("DeploymentID", asa.DeploymentID);
-			hashtable.Add("UseHttps", asa.UseHttps);
-			string text = listBlobs(hashtable);
+			Hashtable accountDetails = new Hashtable();
+			accountDetails.Add("AccountName", asa.AccountName);
+			accountDetails.Add("AccountKey", asa.AccountKey);
+			accountDetails.Add("DeploymentID", asa.DeploymentID);
+			accountDetails.Add("UseHttps", asa.UseHttps);
+			string listing = listBlobs(accountDetails);
 			// A failed listing raises the connection-failed event and ends the work here.
-			if (text == null)
+			if (listing == null)
 			{
 				connFailed();
 				return;
 			}
 			connSuccess(asa);
 			XmlDocument xmlDocument = new XmlDocument();
-			xmlDocument.LoadXml(text);
-			XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("Name");
-			string text2 = null;
-			IEnumerator enumerator = elementsByTagName.GetEnumerator();
-			
-			while (enumerator.MoveNext())
+			xmlDocument.LoadXml(listing);
+			foreach (XmlNode nameNode in xmlDocument.GetElementsByTagName("Name"))
 			{
-				XmlNode xmlNode = (XmlNode)enumerator.Current;
 				// Only blobs whose names start with the deployment ID belong to this deployment.
 				// Each one is processed in listing order.
-				if (xmlNode.InnerText.StartsWith(asa.DeploymentID))
+				if (nameNode.InnerText.StartsWith(asa.DeploymentID))
 				{
-					text2 = xmlNode.InnerText;
-					processDeploymentBlob(hashtable, text2);
+					processDeploymentBlob(accountDetails, nameNode.InnerText);
 				}
-
 			}
 			// Diagnostics copies the IIS logs into wad-iis-logfiles, each under the deployment ID,
 			// as "<deployment id>/<role name>/<role instance>/W3SVC<n>/<file name>.log".
-			Hashtable iisTable = (Hashtable)hashtable.Clone();
+			Hashtable iisTable = (Hashtable)accountDetails.Clone();
 			iisTable["Container"] = "wad-iis-logfiles";
 			string iisListing = listBlobs(iisTable);
 			if (iisListing != null)
@@ -360,15 +325,13 @@ namespace TalvaVik
 					}
 				}
 			}
-			Hashtable hashtable2 = new Hashtable();
+			Hashtable eventLogQuery = new Hashtable();
 			DateTime now = DateTime.Now;
-			int value = 1000;
 			// Event logs cover the last 24 hours in local time, at most 1000 records.
-			DateTime value2 = now.AddMinutes(-1440.0);
-			hashtable2.Add("StartDate", value2);
-			hashtable2.Add("EndDate", now);
-			hashtable2.Add("MaxRecords", value);
-			getEventLogDetails(hashtable2);
+			eventLogQuery.Add("StartDate", now.AddMinutes(-1440.0));
+			eventLogQuery.Add("EndDate", now);
+			eventLogQuery.Add("MaxRecords", 1000);
+			getEventLogDetails(eventLogQuery);
 		}
 
 		public bool isEventLogsConfigured()
@@ -382,117 +345,100 @@ namespace TalvaVik
 		/// repeated instance does not raise addRole a second time.
 		/// </summary>
 		public void processDeploymentBlob(Hashtable ht, string deploymentBlob)
-  {
-	char[] separator = new char[]
-	{
-		'/'
-	};
-	string[] array = deploymentBlob.Split(separator);
-	string text = array[0];
-	string text2 = array[1];
-	string text3 = array[2];
-	// The shared table is reused for every blob, so the previous role's keys are removed before
-	// these are added, which would otherwise throw on a duplicate key.
-	if (ht.ContainsKey("WebRoleName"))
-	{
-		ht.Remove("WebRoleName");
-	}
-	if (ht.ContainsKey("WebRoleInstance"))
-	{
-		ht.Remove("WebRoleInstance");
-	}
-	ht.Add("WebRoleName", text2);
-	ht.Add("WebRoleInstance", text3);
-	if (!asa.Roles.ContainsKey(text3))
-	{
-		AzureRole azureRole = new AzureRole();
-		azureRole.asa = asa;
-		azureRole.RoleName = text2;
-		azureRole.RoleInstance = text3;
-		addRole(azureRole);
-		asa.Roles.Add(azureRole.RoleInstance, azureRole);
-	}
-	string text4 = readBlob(ht, deploymentBlob);
-	// If readBlob failed it returned null or an empty string. The instance then has no counters,
-	// and the other blobs and the event logs go on.
-	if (string.IsNullOrEmpty(text4))
-	{
-		return;
-	}
-	XmlDocument xmlDocument = new XmlDocument();
-	xmlDocument.LoadXml(text4);
-		XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("PerformanceCounterConfiguration");
-		foreach (XmlNode xmlNode in elementsByTagName)
 		{
-			// Index 0 must be CounterSpecifier and index 1 SampleRateInSeconds; the union returns
-			// them in document order. A configuration missing either one throws here.
-			XmlNodeList xmlNodeList = xmlNode.SelectNodes("CounterSpecifier | SampleRateInSeconds");
-			XmlNode xmlNode2 = xmlNodeList[0];
-			XmlNode xmlNode3 = xmlNodeList[1];
-			AzurePerformanceCounter azurePerformanceCounter = new AzurePerformanceCounter();
-			AzureRole azureRole2 = (AzureRole)asa.Roles[text3];
-			azurePerformanceCounter.ar = azureRole2;
-			azurePerformanceCounter.asa = asa;
-			azurePerformanceCounter.RoleInstance = text3;
-			azurePerformanceCounter.Name = xmlNode2.InnerText;
-			azurePerformanceCounter.SampleRateinSeconds = Convert.ToInt32(xmlNode3.InnerText);
-			azurePerformanceCounter.TimeLineString = "Days";
-			azurePerformanceCounter.TimeLineValue = 1;
-			DateTime startDate = DateTime.Now.AddDays(-1.0);
-			Hashtable hashtable = new Hashtable();
-			hashtable.Add("RoleName", azureRole2.RoleName);
-			hashtable.Add("CounterName", azurePerformanceCounter.Name);
-			hashtable.Add("RoleInstance", azureRole2.RoleInstance);
-			hashtable.Add("StartDate", startDate);
-			// Each counter gets its own thread with its own table, covering the past day. Results
-			// arrive through updatePerformanceCounter on that thread, not on the UI thread, after
-			// the counter itself has been added.
-			addPerformanceCounter(azurePerformanceCounter);
-			Thread thread = new Thread(new ParameterizedThreadStart(getDataForPerformanceCounterWithContinuationList));
-			thread.Start(hashtable);
+			string[] array = deploymentBlob.Split('/');
+			string roleName = array[1];
+			string roleInstance = array[2];
+			// The shared table is reused for every blob, so the previous role's keys are removed
+			// before these are added, which would otherwise throw on a duplicate key.
+			if (ht.ContainsKey("WebRoleName"))
+			{
+				ht.Remove("WebRoleName");
+			}
+			if (ht.ContainsKey("WebRoleInstance"))
+			{
+				ht.Remove("WebRoleInstance");
+			}
+			ht.Add("WebRoleName", roleName);
+			ht.Add("WebRoleInstance", roleInstance);
+			if (!asa.Roles.ContainsKey(roleInstance))
+			{
+				AzureRole azureRole = new AzureRole();
+				azureRole.asa = asa;
+				azureRole.RoleName = roleName;
+				azureRole.RoleInstance = roleInstance;
+				addRole(azureRole);
+				asa.Roles.Add(azureRole.RoleInstance, azureRole);
+			}
+			string configuration = readBlob(ht, deploymentBlob);
+			// If readBlob failed it returned null or an empty string. The instance then has no
+			// counters, and the other blobs and the event logs go on.
+			if (string.IsNullOrEmpty(configuration))
+			{
+				return;
+			}
+			XmlDocument xmlDocument = new XmlDocument();
+			xmlDocument.LoadXml(configuration);
+			foreach (XmlNode xmlNode in xmlDocument.GetElementsByTagName("PerformanceCounterConfiguration"))
+			{
+				// Index 0 must be CounterSpecifier and index 1 SampleRateInSeconds; the union returns
+				// them in document order. A configuration missing either one throws here.
+				XmlNodeList xmlNodeList = xmlNode.SelectNodes("CounterSpecifier | SampleRateInSeconds");
+				XmlNode counterSpecifier = xmlNodeList[0];
+				XmlNode sampleRate = xmlNodeList[1];
+				AzurePerformanceCounter azurePerformanceCounter = new AzurePerformanceCounter();
+				AzureRole azureRole = (AzureRole)asa.Roles[roleInstance];
+				azurePerformanceCounter.ar = azureRole;
+				azurePerformanceCounter.asa = asa;
+				azurePerformanceCounter.RoleInstance = roleInstance;
+				azurePerformanceCounter.Name = counterSpecifier.InnerText;
+				azurePerformanceCounter.SampleRateInSeconds = Convert.ToInt32(sampleRate.InnerText);
+				azurePerformanceCounter.TimeLineString = "Days";
+				azurePerformanceCounter.TimeLineValue = 1;
+				Hashtable counterQuery = new Hashtable();
+				counterQuery.Add("RoleName", azureRole.RoleName);
+				counterQuery.Add("CounterName", azurePerformanceCounter.Name);
+				counterQuery.Add("RoleInstance", azureRole.RoleInstance);
+				counterQuery.Add("StartDate", DateTime.Now.AddDays(-1.0));
+				// Each counter gets its own thread with its own table, covering the past day.
+				// Results arrive through updatePerformanceCounter on that thread, not on the UI
+				// thread, after the counter itself has been added.
+				addPerformanceCounter(azurePerformanceCounter);
+				Thread thread = new Thread(new ParameterizedThreadStart(getDataForPerformanceCounterWithContinuationList));
+				thread.Start(counterQuery);
+			}
 		}
-  }
 
 		public string readBlob(Hashtable ht, string deploymentBlob)
 		{
-			string text = ht["AccountName"].ToString();
-			string text2 = ht["AccountKey"].ToString();
-			ht["DeploymentID"].ToString();
-			bool flag = true;
-			string value = ht.ContainsKey("Container") ? ht["Container"].ToString() : "wad-control-container";
-			string value2 = "GET";
-			string value3 = flag ? "https://" : "http://";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
+			string accountName = ht["AccountName"].ToString();
+			string accountKey = ht["AccountKey"].ToString();
+			string container = ht.ContainsKey("Container") ? ht["Container"].ToString() : "wad-control-container";
+			string stringToSign = "";
 			string result = "";
-			text3 = GeneralUtil.getInstance().getEndpoint("BlobEndpoint", text);
-			text3 = text3 + "/" + value;
-			text4 = "/" + deploymentBlob;
-			Uri requestUri = new Uri(text3 + text4);
+			Uri requestUri = new Uri(GeneralUtil.getInstance().getEndpoint("BlobEndpoint", accountName) + "/" + container + "/" + deploymentBlob);
 			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUri.AbsoluteUri);
-			httpWebRequest.Method = value2;
+			httpWebRequest.Method = "GET";
 			httpWebRequest.ContentLength = 0L;
-			httpWebRequest.Headers.Add("x-ms-date", System.DateTime.UtcNow.ToString("R"));
+			httpWebRequest.Headers.Add("x-ms-date", DateTime.UtcNow.ToString("R"));
 			httpWebRequest.Headers.Add("x-ms-version", "2009-09-19");
-			text5 += "GET\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += "\n";
-			text5 += WorkerThread.GetCanonicalizedHeaders(httpWebRequest);
-			text5 += WorkerThread.GetCanonicalizedResourceVersion2(requestUri, text);
-			byte[] array = System.Text.Encoding.UTF8.GetBytes(text5);
-			System.Security.Cryptography.HMACSHA256 hMACSHA = new System.Security.Cryptography.HMACSHA256(Convert.FromBase64String(text2));
-			string value4 = "SharedKey " + text + ":" + Convert.ToBase64String(hMACSHA.ComputeHash(array));
-			httpWebRequest.Headers.Add("Authorization", value4);
+			stringToSign += "GET\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += "\n";
+			stringToSign += GetCanonicalizedHeaders(httpWebRequest);
+			stringToSign += GetCanonicalizedResourceVersion2(requestUri, accountName);
+			HMACSHA256 hMACSHA = new HMACSHA256(Convert.FromBase64String(accountKey));
+			string authorization = "SharedKey " + accountName + ":" + Convert.ToBase64String(hMACSHA.ComputeHash(Encoding.UTF8.GetBytes(stringToSign)));
+			httpWebRequest.Headers.Add("Authorization", authorization);
 			// This request's signature does not cover proxy settings, so setting them after
 			// signing does not affect it.
 			if (GeneralUtil.getInstance().isProxyEnabled())
@@ -522,12 +468,10 @@ namespace TalvaVik
 				{
 					using (StreamReader streamReader2 = new StreamReader(ex.Response.GetResponseStream()))
 					{
-						string value5 = streamReader2.ReadToEnd();
-						Console.WriteLine(value5);
+						Console.WriteLine(streamReader2.ReadToEnd());
 					}
 				}
-				string result2 = null;
-				return result2;
+				return null;
 			}
 			return result;
 		}
@@ -537,7 +481,6 @@ namespace TalvaVik
 			try
 			{
 				XmlNodeList elementsByTagName = doc.GetElementsByTagName("m:properties");
-				XmlNode firstChild = doc.FirstChild;
 				XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(doc.NameTable);
 				xmlNamespaceManager.AddNamespace("d", "http://schemas.microsoft.com/ado/2007/08/dataservices");
 				MessageBox.Show("Node List Count :: " + elementsByTagName.Count);
@@ -567,9 +510,7 @@ namespace TalvaVik
 		public void getWebRoleDetails(object obj)
 		{
 			Hashtable hashtable = (Hashtable)obj;
-			ArrayList arrayList = (ArrayList)hashtable["PerfCounters"];
-			DateTime startDate = (DateTime)hashtable["StartDate"];
-			DateTime endDate = (DateTime)hashtable["EndDate"];
+			ArrayList counterNames = (ArrayList)hashtable["PerfCounters"];
 			AzureRole azureRole = (AzureRole)hashtable["AzureRole"];
 			if (hashtable.ContainsKey("RoleName"))
 			{
@@ -581,33 +522,31 @@ namespace TalvaVik
 			}
 			hashtable.Add("RoleName", azureRole.RoleName);
 			hashtable.Add("RoleInstance", azureRole.RoleInstance);
-			foreach (string s in arrayList)
+			foreach (string counterName in counterNames)
 			{
-				Hashtable hashtable2 = (Hashtable)hashtable.Clone();
-				hashtable2.Add("CounterName", s);
-				getDataForPerformanceCounterWithContinuationList(hashtable2);
+				Hashtable counterQuery = (Hashtable)hashtable.Clone();
+				counterQuery.Add("CounterName", counterName);
+				getDataForPerformanceCounterWithContinuationList(counterQuery);
 			}
-			Hashtable hashtable3 = (Hashtable)hashtable.Clone();
-			hashtable3.Add("MaxRecords", 1000);
-			getEventLogDetails(hashtable3);
+			Hashtable eventLogQuery = (Hashtable)hashtable.Clone();
+			eventLogQuery.Add("MaxRecords", 1000);
+			getEventLogDetails(eventLogQuery);
 			azureRole.Loading = false;
 		}
 
 		public void getEventLogDetails(object obj)
 		{
-			string text = "";
 			Hashtable hashtable = (Hashtable)obj;
 			// The required keys are EndDate, StartDate and MaxRecords. Without any of them the
 			// cast or ToString throws before the try, so no event is raised.
 			DateTime endDate = (DateTime)hashtable["EndDate"];
 			DateTime startDate = (DateTime)hashtable["StartDate"];
-			int num = Convert.ToInt32(hashtable["MaxRecords"].ToString());
-			bool flag = true;
-			bool flag2 = false;
+			int maxRecords = Convert.ToInt32(hashtable["MaxRecords"].ToString());
+			bool firstPage = true;
+			bool morePages = false;
 			DataTable dataTable = new DataTable();
-			string s = "";
 			string param = "";
-			int num2 = 0;
+			int rowCount = 0;
 			try
 			{
 				do
@@ -616,8 +555,8 @@ namespace TalvaVik
 					// page, sent back in param, make the service go on where that page ended. The
 					// service reads the times as UTC, so the local times are converted first. The
 					// "s" format gives a sortable timestamp such as 2010-05-14T09:30:00.
-					text = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADWindowsEventLogsTable()?$filter=DeploymentId%20eq%20'" + asa.DeploymentID + "' and Timestamp%20gt%20datetime'" + startDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + endDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
-					HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text);
+					string requestUri = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADWindowsEventLogsTable()?$filter=DeploymentId%20eq%20'" + asa.DeploymentID + "' and Timestamp%20gt%20datetime'" + startDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + endDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
+					HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUri);
 					if (GeneralUtil.getInstance().isProxyEnabled())
 					{
 						httpWebRequest.Proxy = GeneralUtil.getInstance().getProxyDetails();
@@ -638,33 +577,31 @@ namespace TalvaVik
 					HMACSHA256 hMACSHA = new HMACSHA256(Convert.FromBase64String(asa.AccountKey));
 					string value = "SharedKey " + asa.AccountName + ":" + Convert.ToBase64String(hMACSHA.ComputeHash(Encoding.UTF8.GetBytes(str)));
 					httpWebRequest.Headers.Add("Authorization", value);
-					flag2 = false;
+					morePages = false;
 					param = "";
 					using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 					{
-						foreach (string text2 in httpWebResponse.Headers.AllKeys)
+						foreach (string header in httpWebResponse.Headers.AllKeys)
 						{
 							// Either continuation header marks more pages. Each token goes back
 							// as a query parameter of its own name, NextPartitionKey or
 							// NextRowKey.
-							if (text2.Equals("x-ms-continuation-NextPartitionKey") || text2.Equals("x-ms-continuation-NextRowKey"))
+							if (header.Equals("x-ms-continuation-NextPartitionKey") || header.Equals("x-ms-continuation-NextRowKey"))
 							{
-								flag2 = true;
-								param += "&" + text2.Substring("x-ms-continuation-".Length) + "=" + Uri.EscapeDataString(httpWebResponse.Headers[text2]);
+								morePages = true;
+								param += "&" + header.Substring("x-ms-continuation-".Length) + "=" + Uri.EscapeDataString(httpWebResponse.Headers[header]);
 							}
 						}
 						using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
 						{
-							s = streamReader.ReadToEnd();
 							XmlDocument xmlDocument = new XmlDocument();
-							xmlDocument.LoadXml(s);
+							xmlDocument.LoadXml(streamReader.ReadToEnd());
 							XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("m:properties");
-							XmlNode firstChild = xmlDocument.FirstChild;
 							XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(xmlDocument.NameTable);
 							xmlNamespaceManager.AddNamespace("d", "http://schemas.microsoft.com/ado/2007/08/dataservices");
 							// Columns are added only on the first page. Later pages reuse the same
 							// table, so every page's rows end up in one result.
-							if (flag)
+							if (firstPage)
 							{
 								dataTable.Columns.Add("PartitionKey", typeof(string));
 								dataTable.Columns.Add("RowKey", typeof(string));
@@ -682,13 +619,13 @@ namespace TalvaVik
 								dataTable.Columns.Add("Channel", typeof(string));
 								dataTable.Columns.Add("Description", typeof(string));
 								dataTable.Columns.Add("RawXml", typeof(string));
-								flag = false;
+								firstPage = false;
 							}
 							foreach (XmlNode xmlNode in elementsByTagName)
 							{
 								XmlNodeList xmlNodeList = xmlNode.SelectNodes("d:PartitionKey | d:RowKey | d:Timestamp | d:EventTickCount | d:DeploymentId | d:Role | d:RoleInstance | d:ProviderGuid | d:ProviderName | d:EventId | d:Level | d:Pid | d:Tid | d:Channel | d:Description | d:RawXml ", xmlNamespaceManager);
-								object[] array = new object[16];
-								int num4 = 0;
+								object[] row = new object[16];
+								int column = 0;
 								foreach (XmlNode xmlNode2 in xmlNodeList)
 								{
 									// EventId falls through to the plain-text branch below. Level
@@ -699,24 +636,24 @@ namespace TalvaVik
 									{
 										if (xmlNode2.Name.Equals("d:Level"))
 										{
-											array[num4++] = GeneralUtil.getInstance().getLogLevelNames(Convert.ToInt32(xmlNode2.InnerText));
+											row[column++] = GeneralUtil.getInstance().getLogLevelNames(Convert.ToInt32(xmlNode2.InnerText));
 											continue;
 										}
 										if (xmlNode2.Name.Equals("d:Timestamp"))
 										{
 											DateTime t = DateTime.Parse(xmlNode2.InnerText);
-											array[num4++] = t.ToString("dd/MM/yyyy hh:mm tt");
+											row[column++] = t.ToString("dd/MM/yyyy hh:mm tt");
 											continue;
 										}
 									}
-									array[num4] = xmlNode2.InnerText;
-									num4++;
+									row[column] = xmlNode2.InnerText;
+									column++;
 								}
-								dataTable.Rows.Add(array);
-								num2++;
+								dataTable.Rows.Add(row);
+								rowCount++;
 								// The break leaves this page's row loop, and the do-while below
 								// stops too once the cap is reached.
-								if (num2 >= num)
+								if (rowCount >= maxRecords)
 								{
 									break;
 								}
@@ -724,7 +661,7 @@ namespace TalvaVik
 						}
 					}
 				}
-				while (flag2 && num2 < num);
+				while (morePages && rowCount < maxRecords);
 			}
 			catch (WebException ex2)
 			{
@@ -745,44 +682,43 @@ namespace TalvaVik
 		public void getDataForPerformanceCounter(object obj)
 		{
 			Hashtable hashtable = (Hashtable)obj;
-			string text = hashtable["RoleName"].ToString();
-			string text2 = hashtable["CounterName"].ToString();
-			DateTime dateTime = (DateTime)hashtable["StartDate"];
+			string roleName = hashtable["RoleName"].ToString();
+			string counterName = hashtable["CounterName"].ToString();
+			DateTime startDate = (DateTime)hashtable["StartDate"];
 			// The role name is stored again under the lowercase key "roleName"; a Hashtable's keys
 			// are case-sensitive. Add throws if this table was already processed once.
-			hashtable.Add("roleName", text);
+			hashtable.Add("roleName", roleName);
 			try
 			{
-				DateTime dateTime2;
-				string text3 = "";
+				string requestUri = "";
 				if (hashtable.ContainsKey("EndDate"))
 				{
-					dateTime2 = (DateTime)hashtable["EndDate"];
-					text3 = string.Concat(new string[]
+					DateTime endDate = (DateTime)hashtable["EndDate"];
+					requestUri = string.Concat(new string[]
 					{
 						GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName),
 						"/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'",
-						text2,
+						counterName,
 						"' and Timestamp%20gt%20datetime'",
-						dateTime.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
+						startDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
 						"' and Timestamp%20lt%20datetime'",
-						dateTime2.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
+						endDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
 						"'"
 					});
 				}
 				else
 				{
-					text3 = string.Concat(new string[]
+					requestUri = string.Concat(new string[]
 					{
 						GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName),
 						"/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'",
-						text2,
+						counterName,
 						"') and (Timestamp%20gt%20datetime'",
-						dateTime.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
+						startDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")),
 						"')"
 					});
 				}
-				HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text3);
+				HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUri);
 				if (GeneralUtil.getInstance().isProxyEnabled())
 				{
 					httpWebRequest.Proxy = GeneralUtil.getInstance().getProxyDetails();
@@ -798,38 +734,35 @@ namespace TalvaVik
 				HMACSHA256 hMACSHA = new HMACSHA256(Convert.FromBase64String(asa.AccountKey));
 				string value = "SharedKey " + asa.AccountName + ":" + Convert.ToBase64String(hMACSHA.ComputeHash(Encoding.UTF8.GetBytes(str)));
 				httpWebRequest.Headers.Add("Authorization", value);
-				string text4 = "";
-				ArrayList arrayList = new ArrayList();
-				ArrayList arrayList2 = new ArrayList();
+				string response = "";
+				ArrayList values = new ArrayList();
+				ArrayList dates = new ArrayList();
 				try
 				{
 					using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 					{
 						using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
 						{
-							text4 = streamReader.ReadToEnd();
+							response = streamReader.ReadToEnd();
 							XmlDocument xmlDocument = new XmlDocument();
-							xmlDocument.LoadXml(text4);
+							xmlDocument.LoadXml(response);
 							XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("m:properties");
-							XmlNode firstChild = xmlDocument.FirstChild;
 							XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(xmlDocument.NameTable);
 							xmlNamespaceManager.AddNamespace("d", "http://schemas.microsoft.com/ado/2007/08/dataservices");
 							foreach (XmlNode xmlNode in elementsByTagName)
 							{
 								XmlNodeList xmlNodeList = xmlNode.SelectNodes("d:Timestamp | d:CounterValue", xmlNamespaceManager);
-								XmlNode xmlNode2 = xmlNodeList[0];
-								XmlNode xmlNode3 = xmlNodeList[1];
-								arrayList2.Add(xmlNode2.InnerText);
-								arrayList.Add(xmlNode3.InnerText);
+								dates.Add(xmlNodeList[0].InnerText);
+								values.Add(xmlNodeList[1].InnerText);
 							}
-							hashtable.Add("data", arrayList);
-							hashtable.Add("date", arrayList2);
+							hashtable.Add("data", values);
+							hashtable.Add("date", dates);
 						}
 					}
 				}
 				catch (WebException ex)
 				{
-					text4 = ex.Message + "\n";
+					response = ex.Message + "\n";
 					// The update below carries the error in place of "data" and "date". An error
 					// that has no response, such as a DNS failure, throws here, and the outer
 					// catch passes over it.
@@ -839,7 +772,7 @@ namespace TalvaVik
 						string xml = streamReader2.ReadToEnd();
 						XmlDocument xmlDocument2 = new XmlDocument();
 						xmlDocument2.LoadXml(xml);
-						text4 += xmlDocument2.DocumentElement.SelectSingleNode("message").InnerText;
+						response += xmlDocument2.DocumentElement.SelectSingleNode("message").InnerText;
 					}
 				}
 			}
@@ -853,16 +786,12 @@ namespace TalvaVik
 		public void getDataForPerformanceCounterWithContinuationList(object obj)
 		{
 			Hashtable hashtable = (Hashtable)obj;
-			string text = hashtable["RoleName"].ToString();
-			string text2 = hashtable["RoleInstance"].ToString();
-			string text3 = hashtable["CounterName"].ToString();
-			DateTime dateTime = (DateTime)hashtable["StartDate"];
-			DateTime dateTime2;
-			string text4 = "";
-			ArrayList arrayList = new ArrayList();
-			ArrayList arrayList2 = new ArrayList();
-			int num = 0;
-			int num2 = 0;
+			string roleInstance = hashtable["RoleInstance"].ToString();
+			string counterName = hashtable["CounterName"].ToString();
+			DateTime startDate = (DateTime)hashtable["StartDate"];
+			ArrayList values = new ArrayList();
+			ArrayList dates = new ArrayList();
+			int sampleCount = 0;
 			try
 			{
 				string requestUriString = "";
@@ -871,15 +800,15 @@ namespace TalvaVik
 				{
 					if (hashtable.ContainsKey("EndDate"))
 					{
-						dateTime2 = (DateTime)hashtable["EndDate"];
+						DateTime endDate = (DateTime)hashtable["EndDate"];
 						// The filter is the same on every page; param carries the continuation
 						// tokens of the last page, so the service goes on where that page ended.
 						// The service reads the times as UTC, so the local times are converted.
-						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'" + text3 + "' and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and Timestamp%20gt%20datetime'" + dateTime.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + dateTime2.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
+						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=CounterName%20eq%20'" + counterName + "' and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + roleInstance + "' and Timestamp%20gt%20datetime'" + startDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "' and Timestamp%20lt%20datetime'" + endDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "'" + param;
 					}
 					else
 					{
-						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'" + text3 + "') and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + text2 + "' and (Timestamp%20gt%20datetime'" + dateTime.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "')" + param;
+						requestUriString = GeneralUtil.getInstance().getEndpoint("TableEndpoint", asa.AccountName) + "/WADPerformanceCountersTable()?$filter=(CounterName%20eq%20'" + counterName + "') and DeploymentId%20eq%20'" + asa.DeploymentID + "' and RoleInstance%20eq%20'" + roleInstance + "' and (Timestamp%20gt%20datetime'" + startDate.ToUniversalTime().ToString("s", CultureInfo.CreateSpecificCulture("en-US")) + "')" + param;
 					}
 					HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUriString);
 					if (GeneralUtil.getInstance().isProxyEnabled())
@@ -913,32 +842,23 @@ namespace TalvaVik
 							}
 							using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
 							{
-								text4 = streamReader.ReadToEnd();
 								XmlDocument xmlDocument = new XmlDocument();
-								xmlDocument.LoadXml(text4);
+								xmlDocument.LoadXml(streamReader.ReadToEnd());
 								XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("m:properties");
-								XmlNode firstChild = xmlDocument.FirstChild;
 								XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(xmlDocument.NameTable);
 								xmlNamespaceManager.AddNamespace("d", "http://schemas.microsoft.com/ado/2007/08/dataservices");
-								num2 = elementsByTagName.Count;
-								if (num2 > 0)
+								sampleCount += elementsByTagName.Count;
+								foreach (XmlNode xmlNode in elementsByTagName)
 								{
-									foreach (XmlNode xmlNode in elementsByTagName)
-									{
-										XmlNodeList xmlNodeList = xmlNode.SelectNodes("d:Timestamp | d:CounterValue", xmlNamespaceManager);
-										XmlNode xmlNode2 = xmlNodeList[0];
-										XmlNode xmlNode3 = xmlNodeList[1];
-
-										arrayList2.Add(DateTime.Parse(xmlNode2.InnerText));
-										arrayList.Add(xmlNode3.InnerText);
-									}
+									XmlNodeList xmlNodeList = xmlNode.SelectNodes("d:Timestamp | d:CounterValue", xmlNamespaceManager);
+									dates.Add(DateTime.Parse(xmlNodeList[0].InnerText));
+									values.Add(xmlNodeList[1].InnerText);
 								}
 							}
 						}
 					}
 					catch (WebException ex)
 					{
-						text4 = ex.Message + "\n";
 						// On a failed page the event carries only the exception, and rows from
 						// earlier pages are dropped.
 						hashtable.Add("Exception", ex);
@@ -951,9 +871,8 @@ namespace TalvaVik
 						updatePerformanceCounter(hashtable);
 						return;
 					}
-					num += num2;
 				}
-				while (param.Length > 0 && num < 5000);
+				while (param.Length > 0 && sampleCount < 5000);
 				// Old results are removed before the new ones are stored, so a table that has been
 				// handled before does not throw on Add.
 				if (hashtable.ContainsKey("data"))
@@ -964,8 +883,8 @@ namespace TalvaVik
 				{
 					hashtable.Remove("date");
 				}
-				hashtable.Add("data", arrayList);
-				hashtable.Add("date", arrayList2);
+				hashtable.Add("data", values);
+				hashtable.Add("date", dates);
 			}
 			catch (System.Exception)
 			{

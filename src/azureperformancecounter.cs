@@ -43,7 +43,7 @@ namespace TalvaVik
             set { loading = value; }
         }
 
-        public int SampleRateinSeconds
+        public int SampleRateInSeconds
         {
             get { return sampleRateInSeconds; }
             set { sampleRateInSeconds = value; }
@@ -88,10 +88,10 @@ namespace TalvaVik
 
         public Hashtable DataList
         {
-            get { return ht; }
-            set { ht = value; }
+            get { return dataList; }
+            set { dataList = value; }
         }
-        Hashtable ht;
+        Hashtable dataList;
 
 
         public string Name

@@ -46,7 +46,7 @@ namespace TalvaVik.Tests
             Assert.Equal(new[] { "WebRole_IN_0", "WorkerRole_IN_0" }, r.Roles.Select(x => x.RoleInstance).OrderBy(x => x));
             Assert.Equal(3, r.Counters.Count(c => c.RoleInstance == "WebRole_IN_0"));
             Assert.Equal(2, r.Counters.Count(c => c.RoleInstance == "WorkerRole_IN_0"));
-            Assert.Contains(r.Counters, c => c.Name == @"\Memory\Available MBytes" && c.SampleRateinSeconds == 60);
+            Assert.Contains(r.Counters, c => c.Name == @"\Memory\Available MBytes" && c.SampleRateInSeconds == 60);
             foreach (Hashtable update in r.Updates)
             {
                 Assert.False(update.ContainsKey("Exception"));
