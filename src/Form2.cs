@@ -104,7 +104,7 @@ namespace TalvaVik
         private void addPerformanceCounter(AzurePerformanceCounter apc)
         {
             apc.Loading = true;
-            apc.ar.instanceList.Add(apc);
+            apc.ar.counterList.Add(apc);
             TreeNode instanceNode = accountNode.Nodes.Find(apc.RoleInstance, true)[0];
             instanceNode.Nodes.Add(apc.Name).Tag = apc;
             instanceNode.Expand();
@@ -113,7 +113,7 @@ namespace TalvaVik
         private void updatePerformanceCounter(Hashtable ht)
         {
             AzureRole ar = (AzureRole)asa.Roles[ht["RoleInstance"]];
-            AzurePerformanceCounter apc = ar == null ? null : ar.instanceList.Find(c => c.Name.Equals(ht["CounterName"]));
+            AzurePerformanceCounter apc = ar == null ? null : ar.counterList.Find(c => c.Name.Equals(ht["CounterName"]));
             if (apc == null)
             {
                 return;
@@ -286,7 +286,7 @@ namespace TalvaVik
         {
             if (liveFeed != null)
             {
-                liveFeed.startWorking();
+                liveFeed.stopWorking();
                 liveFeed = null;
             }
         }
@@ -306,7 +306,7 @@ namespace TalvaVik
         public void refreshInstance(AzureRole ar)
         {
             ArrayList names = new ArrayList();
-            foreach (AzurePerformanceCounter apc in ar.instanceList)
+            foreach (AzurePerformanceCounter apc in ar.counterList)
             {
                 names.Add(apc.Name);
                 apc.Loading = true;
@@ -339,7 +339,7 @@ namespace TalvaVik
                 foreach (TreeNode instanceNode in roleNode.Nodes)
                 {
                     AzureRole ar = instanceNode.Tag as AzureRole;
-                    if (ar != null && (ar.Loading || ar.instanceList.Exists(c => c.Loading)))
+                    if (ar != null && (ar.Loading || ar.counterList.Exists(c => c.Loading)))
                     {
                         return true;
                     }

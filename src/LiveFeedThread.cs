@@ -8,7 +8,7 @@ namespace TalvaVik
 {
     public class LiveFeedThread
     {
-        public bool startWorking()
+        public bool stopWorking()
         {
             lock (this)
             {
@@ -21,7 +21,7 @@ namespace TalvaVik
 
         public void startFetchingData()
         {
-            // The loop runs at least once and repeats while keepWorking is true; startWorking
+            // The loop runs at least once and repeats while keepWorking is true; stopWorking
             // clears it, which ends the loop. Each pass fetches the counter's samples of the last
             // day up to now through the worker, whose updatePerformanceCounter event redraws the
             // graph, then waits RefreshInterval minutes.

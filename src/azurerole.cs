@@ -4,15 +4,14 @@ using System.Collections.Generic;
 namespace TalvaVik
 {
     /// <summary>
-    /// One service role and its instances, each instance kept as an AzurePerformanceCounter in
-    /// instanceList.
+    /// One instance of a service role, with its performance counters in counterList.
     /// </summary>
     public class AzureRole
     {
         public AzureRole()
         {
-            // The list starts empty rather than null, so callers can add instances straight away.
-            instanceList = new List<AzurePerformanceCounter>();
+            // The list starts empty rather than null, so callers can add counters straight away.
+            counterList = new List<AzurePerformanceCounter>();
         }
 
         public AzureStorageAccount asa;
@@ -32,7 +31,7 @@ namespace TalvaVik
         }
         bool loading;
 
-        public List<AzurePerformanceCounter> instanceList;
+        public List<AzurePerformanceCounter> counterList;
 
         public string RoleName
         {

@@ -110,7 +110,7 @@ namespace TalvaVik.Tests
             Thread thread = new Thread(feed.startFetchingData);
             thread.Start();
             StandIn.WaitFor(() => fetches == 1);
-            feed.startWorking();
+            feed.stopWorking();
             Assert.True(thread.Join(5000));
             Assert.Equal(1, fetches);
         }
@@ -126,8 +126,8 @@ namespace TalvaVik.Tests
                 Thread.Sleep(20);
                 f2.refreshInstance(role);
                 Assert.True(role.Loading);
-                StandIn.WaitFor(() => !role.Loading && !EventLogNode.getInstance().Loading && role.instanceList.All(c => !c.Loading));
-                Assert.All(role.instanceList, c => Assert.True(c.LastUpdatedTime > before && ((ArrayList)c.DataList["date"]).Count == 96));
+                StandIn.WaitFor(() => !role.Loading && !EventLogNode.getInstance().Loading && role.counterList.All(c => !c.Loading));
+                Assert.All(role.counterList, c => Assert.True(c.LastUpdatedTime > before && ((ArrayList)c.DataList["date"]).Count == 96));
                 Assert.True(EventLogNode.getInstance().LastUpdatedTime > before);
             }
         }

@@ -19,7 +19,7 @@ namespace TalvaVik.Tests
             f2.Show();
             TreeNode iisLogs = Node(f2, "IIS Logs");
             StandIn.WaitFor(() => account.Roles.Count == 2
-                && account.Roles.Values.Cast<AzureRole>().Sum(r => r.instanceList.Count(c => !c.Loading)) == 5
+                && account.Roles.Values.Cast<AzureRole>().Sum(r => r.counterList.Count(c => !c.Loading)) == 5
                 && !EventLogNode.getInstance().Loading
                 && iisLogs.Nodes.Count == 2);
             return f2;
