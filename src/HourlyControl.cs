@@ -23,19 +23,15 @@ namespace TalvaVik
                 }
                 else
                 {
-                    string str = cb_hrs.Items[cb_hrs.SelectedIndex].ToString();
                     // Items one to nine carry a trailing space, which Convert.ToInt32 accepts.
-                    int num = Convert.ToInt32(str);
-                    return num;
+                    return Convert.ToInt32(cb_hrs.Items[cb_hrs.SelectedIndex].ToString());
                 }
             }
             set
             {
-                int num = value;
                 // PadRight(2) matches the padded items. Values outside 1..23 give -1, which clears
                 // the selection.
-                int i=cb_hrs.Items.IndexOf(num.ToString().PadRight(2));
-                cb_hrs.SelectedIndex = i;
+                cb_hrs.SelectedIndex = cb_hrs.Items.IndexOf(value.ToString().PadRight(2));
             }
         }
 

@@ -15,26 +15,23 @@ namespace TalvaVik
         {
             get
             {
-                String timespanGet = textBox1.Text;
                 // 0 when the text is empty or exceeds int range, as the other time-span controls
                 // give 0 when nothing is selected.
-                int datatime;
-                int.TryParse(timespanGet, out datatime);
-                return datatime;
+                int minutes;
+                int.TryParse(textBox1.Text, out minutes);
+                return minutes;
             }
             set
             {
-                int inputtime = value;
-                textBox1.Text = inputtime.ToString();
+                textBox1.Text = value.ToString();
             }
         }
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Lets through only '0'–'9' (codes 48–57) and backspace (8); any other key is
-            // swallowed via Handled.
-            if ((Convert.ToInt16(e.KeyChar) <= 47) || (Convert.ToInt16(e.KeyChar) >= 58))
+            // Lets through only '0'–'9' and backspace; any other key is swallowed via Handled.
+            if ((e.KeyChar < '0') || (e.KeyChar > '9'))
             {
-                if (Convert.ToInt16(e.KeyChar) != 8)
+                if (e.KeyChar != '\b')
                     e.Handled = true;
             }
         }

@@ -103,9 +103,6 @@ namespace TalvaVik
             // control, text included, to the rounded outline.
             base.OnPaint(e);
 
-            Graphics graphics = e.Graphics;
-
-            Pen myPen = new Pen(Color.Black);
             // For example, on a 100 by 40 label with every radius at 10, the left edge runs from
             // (0,10) to (0,30) and the bottom edge from (10,40) to (90,40).
             int targetHeight = Height;
@@ -187,7 +184,6 @@ namespace TalvaVik
                 Region = new Region(gp);
             }
             gp.Dispose();
-            myPen.Dispose();
         }
 
     }

@@ -406,10 +406,6 @@ namespace TalvaVik
         {
             base.OnPaint(e);
 
-            Graphics g = e.Graphics;
-
-            Pen p = new Pen(Color.Black);
-
             int topright = this.Height, topinput = this.Width, topleft = 0, topoutput = 0;
             int rightup = 0, rightinput = this.Height, rightdown = 0, rightoutput = 0;
             int downright = this.Height, downinput = this.Width, downleft = this.Height, downoutput = this.Width;
@@ -427,29 +423,29 @@ namespace TalvaVik
                 // Each radius is used as the side of the arc's bounding square, so straight edges
                 // start half a radius in. For radius 10, the arc fills a 10x10 box and the edge
                 // joins it at 5 px. Integer division makes radius 11 also give 5.
-                topoutput = (int)(topLeftCircleRadius / 2);
-                topleft_t = (int)(topLeftCircleRadius / 2);
+                topoutput = topLeftCircleRadius / 2;
+                topleft_t = topLeftCircleRadius / 2;
             }
             if (bottomLeftRound)
             {
-                rightinput = (int)(this.Height - (bottomLeftCircleRadius / 2));
-                rightoutput = (int)(bottomLeftCircleRadius / 2);
+                rightinput = this.Height - (bottomLeftCircleRadius / 2);
+                rightoutput = bottomLeftCircleRadius / 2;
             }
             if (bottomRightRound)
             {
-                downinput = (int)(this.Width - bottomRightCircleRadius / 2);
-                downleft = (int)(this.Height - bottomRightCircleRadius / 2);
+                downinput = this.Width - bottomRightCircleRadius / 2;
+                downleft = this.Height - bottomRightCircleRadius / 2;
             }
             if (topRightRound)
             {
-                topright_t = (int)(topRightCircleRadius / 2);
-                topinput_t = (int)(this.Width - topRightCircleRadius / 2);
+                topright_t = topRightCircleRadius / 2;
+                topinput_t = this.Width - topRightCircleRadius / 2;
             }
 
             if (topLeftRound)
             {
-                gp.AddArc(new Rectangle(0, 0, (int)topLeftCircleRadius,
-                    (int)topLeftCircleRadius), 180, 90);
+                gp.AddArc(new Rectangle(0, 0, topLeftCircleRadius,
+                    topLeftCircleRadius), 180, 90);
             }
             // The segments must stay in this order (left, bottom, right, top), alternating with
             // the corner arcs, so the path traces the outline as one closed figure.
@@ -457,21 +453,21 @@ namespace TalvaVik
             if (bottomLeftRound)
             {
                 gp.AddArc(new Rectangle(0,
-                    this.Height - (int)bottomLeftCircleRadius,
-                    (int)bottomLeftCircleRadius, (int)bottomLeftCircleRadius), 90, 90);
+                    this.Height - bottomLeftCircleRadius,
+                    bottomLeftCircleRadius, bottomLeftCircleRadius), 90, 90);
             }
             gp.AddLine(new Point(rightoutput, leftdown), new Point(downinput, downright));
             if (bottomRightRound)
             {
-                gp.AddArc(new Rectangle(this.Width - (int)bottomRightCircleRadius,
-                    this.Height - (int)bottomRightCircleRadius, (int)bottomRightCircleRadius,
-                    (int)bottomRightCircleRadius), 0, 90);
+                gp.AddArc(new Rectangle(this.Width - bottomRightCircleRadius,
+                    this.Height - bottomRightCircleRadius, bottomRightCircleRadius,
+                    bottomRightCircleRadius), 0, 90);
             }
             gp.AddLine(new Point(downoutput, downleft), new Point(leftoutput, topright_t));
             if (topRightRound)
             {
-                gp.AddArc((int)this.Width - (int)topRightCircleRadius, 0, (int)topRightCircleRadius,
-                    (int)topRightCircleRadius, 270, 90);
+                gp.AddArc(this.Width - topRightCircleRadius, 0, topRightCircleRadius,
+                    topRightCircleRadius, 270, 90);
             }
             gp.AddLine(new Point(topinput_t, rightup), new Point(topleft_t, topoutput_t));
             gp.CloseFigure();
@@ -488,13 +484,11 @@ namespace TalvaVik
                     old.Dispose();
             }
             gp.Dispose();
-            p.Dispose();
         }
 
         public TestForm()
         {
             InitializeComponent();
-            test();
         }
 
         /// <summary>
@@ -506,12 +500,6 @@ namespace TalvaVik
             return XmlConvert.ToString(dt, XmlDateTimeSerializationMode.RoundtripKind);
         }
 
-
-        public void test()
-        {
-            DateTime dt = DateTime.Now;
-            dt = dt.AddMinutes(-750);
-        }
 
         private void graphTimeLine1_Load(object sender, EventArgs e)
         {

@@ -16,18 +16,13 @@ namespace TalvaVik
                 if (this.cb_Weeks.SelectedIndex == -1)
                     return 0;
 
-                
-                string Selecteditem = cb_Weeks.Items[cb_Weeks.SelectedIndex].ToString();
-                int value = Convert.ToInt32(Selecteditem);
-                return value;
+                return Convert.ToInt32(cb_Weeks.Items[cb_Weeks.SelectedIndex].ToString());
             }
             set
             {
-                int val = value;
                 // Matches by string against the item list; an unlisted value such as 13 gives
                 // index -1, which clears the selection.
-                int index = cb_Weeks.Items.IndexOf(val.ToString());
-                this.cb_Weeks.SelectedIndex = index;
+                this.cb_Weeks.SelectedIndex = cb_Weeks.Items.IndexOf(value.ToString());
             }
         }
       

@@ -43,7 +43,6 @@ namespace TalvaVik
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            TreeNode selectedNode = this.SelectedNode;
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
