@@ -87,19 +87,11 @@ namespace TalvaVik
             animColors = new Color[lineCount];
 
             Color startColor=this.BackColor;
-            int r1 = 0;
-            int g1 = 0;
-            int b1 = 0;
-            int r2 = 0;
-            int g2 = 0;
-            int b2 = 0;
+            int r1 = startColor.R, g1 = startColor.G, b1 = startColor.B;
 
-            r1 = startColor.R; g1 = startColor.G; b1 = startColor.B;
-            r2 = barColor.R; g2 = barColor.G; b2 = barColor.B;
-
-            Double rDirection = Convert.ToDouble(r2 - r1) / Convert.ToDouble(lineCount);
-            Double gDirection = Convert.ToDouble(g2 - g1) / Convert.ToDouble(lineCount);
-            Double bDirection =  Convert.ToDouble(b2 - b1) / Convert.ToDouble(lineCount);
+            Double rDirection = (double)(barColor.R - r1) / lineCount;
+            Double gDirection = (double)(barColor.G - g1) / lineCount;
+            Double bDirection = (double)(barColor.B - b1) / lineCount;
 
             for (int i = 0; i < lineCount; i++)
             {
@@ -124,14 +116,7 @@ namespace TalvaVik
 
         public void start()
         {
-            try
-            {
-                running = true;
-            }
-            catch (Exception ex)
-            {
-
-            }
+            running = true;
         }
 
         public void stop()

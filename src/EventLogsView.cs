@@ -39,7 +39,6 @@ namespace TalvaVik
                 DataGridViewColumn colNum3 = dataGridView1.Columns[4];
                 DataGridViewColumn colNum4 = dataGridView1.Columns[7];
                 DataGridViewColumn colNum5 = dataGridView1.Columns[8];
-                DataGridViewColumn colNum6 = dataGridView1.Columns[14];
                 DataGridViewColumn colNum7 = dataGridView1.Columns[15];
 
                 colNum1.Visible = false;

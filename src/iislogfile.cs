@@ -19,7 +19,7 @@ namespace TalvaVik
         DateTime date = DateTime.Now;
         
         string[] headers;
-        string[] hdrDispNames;
+        string[] headerDisplayNames;
         
         /// <summary>
         /// The full file text; the parser splits it on newlines, so it must be set before parsing.
@@ -66,8 +66,8 @@ namespace TalvaVik
 
         public string[] HeaderDisplayNames
         {
-            get { return hdrDispNames; }
-            set { hdrDispNames = value; }
+            get { return headerDisplayNames; }
+            set { headerDisplayNames = value; }
         }
 
         string[] Headers
