@@ -14,7 +14,7 @@ namespace TalvaVik
         }
         private void rb_Custom_MouseClick(object sender, MouseEventArgs me)
         {
-            if (rb_Custom.Checked == true)
+            if (rb_Custom.Checked)
             {
                 // The three radio buttons sit in separate panels, so Windows Forms does not
                 // uncheck the others automatically; each handler clears them itself.
@@ -32,7 +32,7 @@ namespace TalvaVik
 
         private void rb_LiveFeed_MouseClick(object sender, MouseEventArgs me)
         {
-            if (rb_LiveFeed.Checked == true)
+            if (rb_LiveFeed.Checked)
             {
                 rb_Default.Checked = false;
                 rb_Custom.Checked = false;
@@ -47,7 +47,7 @@ namespace TalvaVik
 
         private void rb_Default_MouseClick(object sender, MouseEventArgs me)
         {
-            if (rb_Default.Checked == true)
+            if (rb_Default.Checked)
             {
                 rb_Custom.Checked = false;
                 rb_LiveFeed.Checked = false;
@@ -86,7 +86,7 @@ namespace TalvaVik
                 if (rb_Default.Checked)
                 {
                     // Text that is not an integer makes Convert.ToInt32 throw.
-                    tempTimeSpan = System.Convert.ToInt32(textBoxUserControl1.TextBoxText);
+                    tempTimeSpan = Convert.ToInt32(textBoxUserControl1.TextBoxText);
                 }
                else if (rb_LiveFeed.Checked)
                 {
@@ -144,8 +144,7 @@ namespace TalvaVik
                     rb_Default.Checked = true;
                     rb_Custom.Checked = false;
                     rb_LiveFeed.Checked = false;
-                    int Index = comboBox2.Items.IndexOf(key);
-                    comboBox2.SelectedIndex = Index; 
+                    comboBox2.SelectedIndex = comboBox2.Items.IndexOf(key);
                     instantUpdate1.Enabled = false;
                     customTimeDiff1.Enabled = false;
 

@@ -495,7 +495,7 @@ namespace TalvaVik
         /// RoundtripKind keeps the value's Kind rather than converting it. A Utc value ends in Z, a
         /// Local value carries its offset, and an Unspecified value has no zone.
         /// </summary>
-        public string getDateTimeinUTC(DateTime dt)
+        public string getRoundtripDateTime(DateTime dt)
         {
             return XmlConvert.ToString(dt, XmlDateTimeSerializationMode.RoundtripKind);
         }

@@ -497,7 +497,7 @@ namespace TalvaVik
 			}
 		}
 
-		public string getDateTimeinUTC(DateTime dt)
+		public string getRoundtripDateTime(DateTime dt)
 		{
 			return XmlConvert.ToString(dt, XmlDateTimeSerializationMode.RoundtripKind);
 		}
